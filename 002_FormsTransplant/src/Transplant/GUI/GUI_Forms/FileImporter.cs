@@ -1,0 +1,127 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using Forms_Transplant.GUI_Forms;
+using Importer;
+
+namespace Transplant.GUI.GUI_Forms {
+    public partial class FileImporter : Form {
+        
+        private LoadIMGTFiles loader;
+        public ParameterSettingGUI paramWindow;
+        private string dataTypInfo;
+        private int threshold;
+        public string dataTypInformation { get { return dataTypInfo; } set { dataTypInfo = value; } }
+        public int wellThreshold { get { return threshold; } set { threshold = value; } }
+        public int counter = 0;
+        public FileImporter() {
+            {
+                this.InitializeComponent();
+                paramWindow = new ParameterSettingGUI();
+            }
+        }
+        
+        private void loadAnalysisButton_Click(object sender, EventArgs e) {
+            this.Cursor = Cursors.WaitCursor;
+
+            string[] str = pathTextBox.Text.Split('\\');
+            string check = str.Last();
+            bool gapped = false;
+            if (paramWindow.paramSetter.GappedSequences) {
+                gapped = true;
+            }
+
+            // The analysis window receives the loader before the threshold below is applied to it.
+            ProblemWindow tmp = new ProblemWindow(loader, gapped);
+            this.dataTypInformation = this.dataInformationTextBox.Text;
+            // Parenting to this dialog's owner keeps the analysis window in the owner's MDI area
+            // after this dialog closes.
+            tmp.MdiParent = this.Owner;
+            tmp.Show();
+            if (dataInformationTextBox.Text != "") {
+                tmp.Text = dataInformationTextBox.Text;
+            }
+            else {
+                tmp.Text = "IMEX Workbench " + counter;
+            }
+
+            // A threshold of zero leaves the loader's own threshold untouched.
+            if (paramWindow.paramSetter.Threshold != 0) {
+                loader.wellThreshold = paramWindow.paramSetter.Threshold;
+            }
+            else {
+                this.wellThreshold = 0;
+            }
+
+            counter++;
+            this.Close();
+            this.Cursor = Cursors.Default;
+        }
+
+        public void pathSetButton_Click(object sender, EventArgs e) {
+            bool gapped = false;
+            if (paramWindow.paramSetter.GappedSequences) {
+                gapped = true;
+                    
+            }
+
+            openFileDialog1.Filter = "Compressed Files (*.zip, *.tar; *.gz)|*.zip;*.tar;*.gz;)";
+            DialogResult result = openFileDialog1.ShowDialog();
+
+            if (result == DialogResult.OK) {
+                this.previewTextbox.Text = "";
+
+
+                // Cleared first so entries from a previously chosen archive never mix with the new
+                // list.
+                this.checkIMGTListBox.Items.Clear();
+                // Each new selection replaces the loader. The gapped flag is taken from the
+                // parameter settings at this moment, so changing settings later does not affect
+                // this loader.
+                this.loader = new LoadIMGTFiles(openFileDialog1.FileName, gapped);
+
+                List<string> list = loader.extractCompressedFileIonic(loader.fileName);
+                foreach (string l in list) {
+                    this.checkIMGTListBox.Items.Add(l);
+                }
+
+                this.pathTextBox.Text = openFileDialog1.FileName;
+
+
+
+
+
+            }
+        }
+
+        private void loadDataButton_Click(object sender, EventArgs e) {
+            this.previewTextbox.Text = "";
+            // With single-check enforcement, CheckedItems[0] is the only selected file. If nothing
+            // is checked, the preview stays empty.
+            if (this.checkIMGTListBox.CheckedItems.Count != 0) {
+                this.previewTextbox.Text = (loader.extractLinesSelectedFile(checkIMGTListBox.CheckedItems[0].ToString()) + ".......[For more details, please open in an Editor!]");
+            }
+        }
+
+        /// <summary>
+        /// ItemCheck fires before the new state is applied. Clearing every other item keeps at most
+        /// one file checked. The nested SetItemChecked(false) calls only raise Unchecked events, so
+        /// this handler never recurses.
+        /// </summary>
+        private void checkIMGTListBox_ItemCheck(object sender, ItemCheckEventArgs e) {
+            if (e.NewValue == CheckState.Checked) {
+                for(int h = 0; h < this.checkIMGTListBox.Items.Count; h++) {
+                    if (e.Index != h) {
+                        this.checkIMGTListBox.SetItemChecked(h, false);
+                    }
+                }
+            }
+        }
+
+        private void settingButton_Click(object sender, EventArgs e) {
+            paramWindow.ShowDialog(this);
+        }
+
+    }
+}
