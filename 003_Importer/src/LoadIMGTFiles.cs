@@ -2,7 +2,6 @@ using Ionic.Crc;
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.IO.Compression;
 using System.Linq;
 using System.Text;
 using Ionic.Zip;

@@ -2,8 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.IO;
-using Analyzer.GUI_Forms;
-using Importer.Forms_Transplant.GUI_Forms;
+using Forms_Transplant.GUI_Forms;
 
 namespace Analyzer.Graphical_Analyzer
 {

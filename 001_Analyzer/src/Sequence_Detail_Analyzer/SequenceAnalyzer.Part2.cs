@@ -4,8 +4,6 @@ using System.Linq;
 using System.IO;
 using Importer;
 using Analyzer;
-using Importer.ListDesigns;
-using Importer.Parser._IMGT;
 using Forms_Transplant;
 using Forms_Transplant.GUI_Forms;
 
@@ -744,7 +742,7 @@ namespace Analyzer.Sequence_Detail_Analyzer
         /// its count and its row identifiers, using only rows whose functionality column equals
         /// either of the two given strings exactly.
         /// </summary>
-        public static List<Dictionary<string, CloneList>> filterClonesPerFunctionalityAllSeq(MySequenceData sequenceInformation, string functionality, string functionalityComment)
+        public List<Dictionary<string, CloneList>> filterClonesPerFunctionalityAllSeq(MySequenceData sequenceInformation, string functionality, string functionalityComment)
         {
             List<Dictionary<string, CloneList>> retList = new List<Dictionary<string, CloneList>>();
             // The counter goes up for every matching row, including rows with an empty key, but it

@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using SequenceAnalyzer;
+using static Analyzer.Sequence_Detail_Analyzer.SequenceAnalyzer;
 
 namespace Analyzer.Sequence_Detail_Analyzer
 {

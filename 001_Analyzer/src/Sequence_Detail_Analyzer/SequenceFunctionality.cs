@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using SequenceAnalyzer;
 
 namespace Analyzer.Sequence_Detail_Analyzer
 {

@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 
 namespace Forms_Transplant.GUI_Forms
@@ -5,6 +6,12 @@ namespace Forms_Transplant.GUI_Forms
     public class Utilities
     {
         private string pathValue;
+
+        /// <summary>
+        /// The settings file: Imex\FilePath.txt in the common application data folder
+        /// (C:\ProgramData on Windows, /usr/share on Linux).
+        /// </summary>
+        public static readonly string settingsFile = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "Imex", "FilePath.txt");
 
         public string path
         {
@@ -30,7 +37,7 @@ namespace Forms_Transplant.GUI_Forms
         {
             string return_path = "";
 
-            using (StreamReader sr = new StreamReader(@"C:\ProgramData\Imex\FilePath.txt"))
+            using (StreamReader sr = new StreamReader(settingsFile))
             {
                 return_path = sr.ReadLine();
             }

@@ -19,7 +19,7 @@ namespace Forms_Transplant.GUI_Forms
         /// <summary>
         /// initialize classes
         /// </summary>
-        public PropertyGrid pgClass;  
+        public ComparerParameters pgClass;  
         public SettingsObject parameterSettings;
         public Analyzer.Graphical_Analyzer.GraphicalViews viewer = new Analyzer.Graphical_Analyzer.GraphicalViews();
 
@@ -51,7 +51,7 @@ namespace Forms_Transplant.GUI_Forms
             InitializeComponent();
             
             // gets settings from classes
-            this.pgClass = new PropertyGrid();
+            this.pgClass = new ComparerParameters();
             parameterGrid.SelectedObject = this.pgClass;
             this.enableControls(false);
 

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Forms_Transplant.Controllers;
 using System.Data.OleDb;
 namespace Forms_Transplant.Views
 {

@@ -6,7 +6,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Transplant.GUI;
-using Analyzer.Analyzer_Lib;
 using Analyzer.Datatypes;
 using Analyzer.Sequence_Detail_Analyzer;
 using Importer;
@@ -257,12 +256,12 @@ namespace Transplant.GUI
         }
 
         /// <summary>
-        /// Keeps only the part after the last backslash. For example, "C:\data\set1.zip" becomes
-        /// "set1.zip", and a name with no backslash is returned unchanged.
+        /// Keeps only the part after the last backslash or slash. For example, "C:\data\set1.zip"
+        /// becomes "set1.zip", and a name with neither is returned unchanged.
         /// </summary>
         private string checkFileName(string name)
         {
-            string[] _tmp = name.Split('\\');
+            string[] _tmp = name.Split('\\', '/');
             if (!(_tmp.Length == 1))
             {
                 name = _tmp.Last();                      
@@ -274,7 +273,7 @@ namespace Transplant.GUI
         {
             // Removing a node also removes its whole subtree and the result object held in its
             // Tag.
-            treeView1.Nodes.Remove(treeView1.SelectedNode);
+            treeView1.SelectedNode.Remove();
             treeView1.Refresh();
             treeView1.Invalidate();
         }

@@ -25,12 +25,15 @@ namespace Transplant.GUI.GUI_Forms {
         private void loadAnalysisButton_Click(object sender, EventArgs e) {
             this.Cursor = Cursors.WaitCursor;
 
-            string[] str = pathTextBox.Text.Split('\\');
+            string[] str = pathTextBox.Text.Split('\\', '/');
             string check = str.Last();
             bool gapped = false;
             if (paramWindow.paramSetter.GappedSequences) {
                 gapped = true;
             }
+            loader.patientID = check;
+            loader.dataInformation = this.dataInformationTextBox.Text;
+            loader.receptorCell = paramWindow.paramSetter.GeneTyp;
 
             // The analysis window receives the loader before the threshold below is applied to it.
             ProblemWindow tmp = new ProblemWindow(loader, gapped);

@@ -1,0 +1,9 @@
+using System;
+
+namespace Analyzer.Datatypes
+{
+    [Serializable]
+    public class DiversityDetails
+    {
+    }
+}

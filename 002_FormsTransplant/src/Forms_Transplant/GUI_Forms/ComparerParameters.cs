@@ -1,0 +1,20 @@
+namespace Forms_Transplant.GUI_Forms
+{
+    /// <summary>
+    /// The comparison's parameters as the comparer's property grid shows them; each selector's
+    /// name is the value the comparison reads.
+    /// </summary>
+    public class ComparerParameters
+    {
+        public enum GeneCombination { VJ, VD, JD, VDJ, CDR3 }
+        public enum Functionality { all, productive, nonproductive, unknown }
+        public enum Receptor { TRA, TRB, TRG, TRD, IGH, IGK, IGL }
+
+        public GeneCombination GeneSelector { get; set; } = GeneCombination.CDR3;
+        public Functionality FunctionalitySelector { get; set; } = Functionality.all;
+        public Receptor ReceptorSelector { get; set; } = Receptor.TRB;
+        public int TopCloneThreshold { get; set; }
+        public bool AllelLevel { get; set; }
+        public bool Tableview { get; set; }
+    }
+}

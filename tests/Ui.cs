@@ -1,0 +1,97 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+
+namespace Tests
+{
+    /// <summary>
+    /// Drives Mono's modal dialogs from inside their own message loop: a timer on the test's
+    /// thread answers a message box or fills in a file dialog once it shows.
+    /// </summary>
+    public static class Ui
+    {
+        private const BindingFlags Hidden = BindingFlags.NonPublic | BindingFlags.Instance;
+
+        /// <summary>
+        /// The message texts of the boxes answered so far.
+        /// </summary>
+        public static readonly List<string> Messages = new List<string>();
+
+        public static T Field<T>(object owner, string name)
+        {
+            for (Type type = owner.GetType(); type != null; type = type.BaseType)
+            {
+                FieldInfo field = type.GetField(name, Hidden | BindingFlags.Public);
+                if (field != null) return (T)field.GetValue(owner);
+            }
+            throw new MissingFieldException(owner.GetType().Name, name);
+        }
+
+        public static void Click(object owner, string button)
+        {
+            Field<Button>(owner, button).PerformClick();
+        }
+
+        /// <summary>
+        /// Calls a handler that no control of a test can reach, e.g. a tree's double-click.
+        /// </summary>
+        public static void Call(object owner, string method, params object[] args)
+        {
+            owner.GetType().GetMethod(method, Hidden | BindingFlags.Public).Invoke(owner, args);
+        }
+
+        private static void WhenShown(Func<bool> shown, Action answer)
+        {
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                if (!shown()) return;
+                timer.Stop();
+                timer.Dispose();
+                answer();
+            };
+            timer.Start();
+        }
+
+        private static Form OpenMessageBox()
+        {
+            return Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == "MessageBoxForm");
+        }
+
+        /// <summary>
+        /// Answers the next message box with the given result and records its text.
+        /// </summary>
+        public static void AnswerMessageBox(DialogResult answer)
+        {
+            WhenShown(() => OpenMessageBox() != null, () =>
+            {
+                Form box = OpenMessageBox();
+                Messages.Add(Field<string>(box, "msgbox_text"));
+                box.DialogResult = answer;
+            });
+        }
+
+        /// <summary>
+        /// Answers a dialog form the code shows modally (e.g. a rename window) by letting the
+        /// test fill it in and close it.
+        /// </summary>
+        public static void AnswerForm<T>(Action<T> answer) where T : Form
+        {
+            WhenShown(() => Application.OpenForms.OfType<T>().Any(f => f.Visible), () => answer(Application.OpenForms.OfType<T>().First(f => f.Visible)));
+        }
+
+        /// <summary>
+        /// Enters path into the next showing of the given file dialog and confirms it.
+        /// </summary>
+        public static void AnswerFileDialog(FileDialog dialog, string path)
+        {
+            WhenShown(() => Field<Form>(dialog, "form") != null && Field<Form>(dialog, "form").Visible, () =>
+            {
+                Field<ComboBox>(dialog, "fileNameComboBox").Text = path;
+                Field<Button>(dialog, "openSaveButton").PerformClick();
+            });
+        }
+    }
+}
