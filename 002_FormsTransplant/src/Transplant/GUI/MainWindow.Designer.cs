@@ -8,6 +8,7 @@ namespace Transplant.GUI {
         private System.Windows.Forms.MenuStrip mainMenuStrip;
         private System.Windows.Forms.ToolStripMenuItem fileToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem importToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem comparerToolStripMenuItem;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
         private System.Windows.Forms.ToolStripMenuItem exitToolStripMenuItem;
 
@@ -32,6 +33,7 @@ namespace Transplant.GUI {
             this.mainMenuStrip = new System.Windows.Forms.MenuStrip();
             this.fileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.importToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.comparerToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
             this.exitToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.mainMenuStrip.SuspendLayout();
@@ -51,6 +53,7 @@ namespace Transplant.GUI {
             // 
             this.fileToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.importToolStripMenuItem,
+            this.comparerToolStripMenuItem,
             this.toolStripSeparator1,
             this.exitToolStripMenuItem});
             this.fileToolStripMenuItem.Name = "fileToolStripMenuItem";
@@ -64,6 +67,13 @@ namespace Transplant.GUI {
             this.importToolStripMenuItem.Size = new System.Drawing.Size(220, 22);
             this.importToolStripMenuItem.Text = "Import IMGT Archive...";
             this.importToolStripMenuItem.Click += new System.EventHandler(this.importToolStripMenuItem_Click);
+            // 
+            // comparerToolStripMenuItem
+            // 
+            this.comparerToolStripMenuItem.Name = "comparerToolStripMenuItem";
+            this.comparerToolStripMenuItem.Size = new System.Drawing.Size(220, 22);
+            this.comparerToolStripMenuItem.Text = "Multi-sample Clonality Comparer...";
+            this.comparerToolStripMenuItem.Click += new System.EventHandler(this.comparerToolStripMenuItem_Click);
             // 
             // toolStripSeparator1
             // 

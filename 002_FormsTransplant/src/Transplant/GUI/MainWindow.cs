@@ -28,6 +28,12 @@ namespace Transplant.GUI {
             importer.Show(this);
         }
 
+        private void comparerToolStripMenuItem_Click(object sender, EventArgs e) {
+            MultiClonalityComparer comparer = new MultiClonalityComparer();
+            comparer.MdiParent = this;
+            comparer.Show();
+        }
+
         private void exitToolStripMenuItem_Click(object sender, EventArgs e) {
             this.Close();
         }
