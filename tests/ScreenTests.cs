@@ -24,7 +24,7 @@ namespace Tests
             Ui.Click(importer, "pathSetButton");
             Ui.Field<TextBox>(importer, "dataInformationTextBox").Text = dataInformation;
             Ui.Click(importer, "loadAnalysisButton");
-            return main.MdiChildren.OfType<ProblemWindow>().Last();
+            return main.MdiChildren.OfType<ProblemWindow>().LastOrDefault();
         }
 
         private static TreeView Tree(ProblemWindow problem)
@@ -167,6 +167,39 @@ namespace Tests
                 Ui.Click(problem, "deleteButton");
                 Assert.Empty(category.Nodes);
                 Assert.Equal(5, tree.Nodes[0].LastNode.Nodes.Count);
+            }
+        }
+
+        [Theory]
+        [InlineData(DialogResult.No, 0)]
+        [InlineData(DialogResult.Yes, 1)]
+        public void A_set_without_no_result_sequences_asks_before_it_opens(DialogResult answer, int windows)
+        {
+            TestArchive.Output.ToString();
+            string archive = TestArchive.Write("clean", TestArchive.S("productive", "TRBV20-1*01", "TRBJ2-1*01", "CASSLGQAYEQYF"));
+            using (MainWindow main = new MainWindow())
+            {
+                main.Show();
+                Ui.AnswerMessageBox(answer);
+                Import(main, archive);
+                Assert.StartsWith("The number of 'No result' sequences (0) is over or equal the threshold!", Ui.Messages.Last());
+                Assert.Equal(windows, main.MdiChildren.OfType<ProblemWindow>().Count());
+            }
+        }
+
+        [Fact]
+        public void Add_data_set_files_a_second_set_and_selects_it()
+        {
+            using (MainWindow main = new MainWindow())
+            {
+                main.Show();
+                ProblemWindow problem = Import(main, TestArchive.Sample());
+                Ui.AnswerFileDialog(Ui.Field<OpenFileDialog>(problem, "openFileDialog1"), TestArchive.Sample("second"));
+                Ui.Field<ToolStripMenuItem>(problem, "addDatasetToolStripMenuItem").PerformClick();
+                TreeView tree = Tree(problem);
+                Assert.Equal(new[] { "IMGT Set: sample.zip", "IMGT Set: second.zip" }, tree.Nodes.Cast<TreeNode>().Select(n => n.Text));
+                Assert.Same(tree.Nodes[1], tree.SelectedNode);
+                Assert.Equal("1_Summary_second.txt", tree.Nodes[1].Nodes[0].Nodes[0].Text);
             }
         }
     }

@@ -639,6 +639,11 @@ namespace Transplant.GUI
             }
         }
 
+        private void closeToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            this.Close();
+        }
+
         private void graphicalSettingsToolStripMenuItem_Click(object sender, EventArgs e)
         {
             using (Graphical_Settings graphicalSettings = new Graphical_Settings()) {
@@ -762,6 +767,7 @@ namespace Transplant.GUI
         private System.ComponentModel.IContainer components = null;
         private MenuStrip problemMenuStrip;
         private ToolStripMenuItem fileToolStripMenuItem;
+        private ToolStripMenuItem addDatasetToolStripMenuItem;
         private ToolStripMenuItem renameToolStripMenuItem;
         private ToolStripSeparator toolStripSeparator1;
         private ToolStripMenuItem closeToolStripMenuItem;
@@ -788,6 +794,7 @@ namespace Transplant.GUI
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ProblemWindow));
             this.problemMenuStrip = new System.Windows.Forms.MenuStrip();
             this.fileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.addDatasetToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.renameToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
             this.closeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -833,12 +840,20 @@ namespace Transplant.GUI
             // fileToolStripMenuItem
             // 
             this.fileToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.addDatasetToolStripMenuItem,
             this.renameToolStripMenuItem,
             this.toolStripSeparator1,
             this.closeToolStripMenuItem});
             this.fileToolStripMenuItem.Name = "fileToolStripMenuItem";
             this.fileToolStripMenuItem.Size = new System.Drawing.Size(37, 20);
             this.fileToolStripMenuItem.Text = "File";
+            // 
+            // addDatasetToolStripMenuItem
+            // 
+            this.addDatasetToolStripMenuItem.Name = "addDatasetToolStripMenuItem";
+            this.addDatasetToolStripMenuItem.Size = new System.Drawing.Size(117, 22);
+            this.addDatasetToolStripMenuItem.Text = "Add Data Set...";
+            this.addDatasetToolStripMenuItem.Click += new System.EventHandler(this.addDatasetButton_Click);
             // 
             // renameToolStripMenuItem
             // 
@@ -858,6 +873,7 @@ namespace Transplant.GUI
             this.closeToolStripMenuItem.Name = "closeToolStripMenuItem";
             this.closeToolStripMenuItem.Size = new System.Drawing.Size(117, 22);
             this.closeToolStripMenuItem.Text = "Close";
+            this.closeToolStripMenuItem.Click += new System.EventHandler(this.closeToolStripMenuItem_Click);
             // 
             // settingsToolStripMenuItem
             // 

@@ -39,9 +39,12 @@ namespace Transplant.GUI.GUI_Forms {
             ProblemWindow tmp = new ProblemWindow(loader, gapped);
             this.dataTypInformation = this.dataInformationTextBox.Text;
             // Parenting to this dialog's owner keeps the analysis window in the owner's MDI area
-            // after this dialog closes.
-            tmp.MdiParent = this.Owner;
-            tmp.Show();
+            // after this dialog closes. A data set the user declined at the threshold prompt is
+            // not shown.
+            if (tmp.loadAnalysis) {
+                tmp.MdiParent = this.Owner;
+                tmp.Show();
+            }
             if (dataInformationTextBox.Text != "") {
                 tmp.Text = dataInformationTextBox.Text;
             }
