@@ -32,7 +32,7 @@ namespace Analyzer.Graphical_Analyzer{
                         wrtr.Write(dr[i].ToString());
                     }
                     if (i < iColCount - 1){
-                        wrtr.Write(System.Globalization.CultureInfo.CurrentCulture.TextInfo.ListSeparator);
+                        wrtr.Write(";");
                     }
                 }
                 wrtr.Write(wrtr.NewLine);
@@ -52,7 +52,7 @@ namespace Analyzer.Graphical_Analyzer{
 
             iColCount = table1.Columns.Count;
             // Write the headers.
-            for (int i = 0; i < iColCount-1; i++){
+            for (int i = 0; i < iColCount; i++){
                 outsw.Write(table1.Columns[i].Name.ToString().ToUpper() + ";");
             }
             outsw.WriteLine();

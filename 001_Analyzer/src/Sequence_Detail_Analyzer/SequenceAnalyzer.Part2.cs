@@ -1373,9 +1373,9 @@ namespace Analyzer.Sequence_Detail_Analyzer
                 
                 basicsWrite.WriteLine("Number of clonotypes: " + cloneLists.ElementAt(0).Count.ToString());
                 basicsWrite.WriteLine("Total number of clones: "+ totalNumberSeqs.ToString());
-                // The first total adds the loader's no-result counter to the three classified
-                // lists; the next line leaves it out.
-                basicsWrite.WriteLine("Total number of sequences in data sample (with list of no result sequences): " + (basics.productiveList.Count() + basics.nonProductiveList.Count() + basics.unknownList.Count() + this.loader.counterSummaryNoResult).ToString());
+                // The first total adds the no-result sequences, parsed or counted by the loader, to
+                // the three classified lists; the next line leaves them out.
+                basicsWrite.WriteLine("Total number of sequences in data sample (with list of no result sequences): " + (basics.productiveList.Count() + basics.nonProductiveList.Count() + basics.unknownList.Count() + basics.noResultList.Count + this.loader.counterSummaryNoResult).ToString());
                 basicsWrite.WriteLine("Total number of sequences in data sample (excluded list of no result sequences): " + (basics.productiveList.Count() + basics.nonProductiveList.Count() + basics.unknownList.Count()).ToString());
                 basicsWrite.WriteLine("Total number of functional sequences: " + basics.productiveList.Count().ToString());
                 basicsWrite.WriteLine("Total number of non-functional sequences: " + basics.nonProductiveList.Count().ToString());
@@ -1385,7 +1385,7 @@ namespace Analyzer.Sequence_Detail_Analyzer
                 if(basics.noResultList.Count != 0)
                 {
                     basicsWrite.WriteLine("Total number of no result sequences: " + basics.noResultList.Count().ToString());
-                    basicsWrite.WriteLine("Percentage of no result sequences (based total number of sequences): " + (((Convert.ToDouble(basics.noResultList.Count) / (basics.productiveList.Count() + basics.nonProductiveList.Count() + basics.unknownList.Count() + this.loader.counterSummaryNoResult)) * 100)));
+                    basicsWrite.WriteLine("Percentage of no result sequences (based total number of sequences): " + (((Convert.ToDouble(basics.noResultList.Count) / (basics.productiveList.Count() + basics.nonProductiveList.Count() + basics.unknownList.Count() + basics.noResultList.Count + this.loader.counterSummaryNoResult)) * 100)));
                 }else
                 {
                     basicsWrite.WriteLine("Total number of no result sequences: " + this.loader.counterSummaryNoResult.ToString());

@@ -258,8 +258,8 @@ namespace Analyzer.Sequence_Detail_Analyzer
         }
 
         /// <summary>
-        /// Sum of squared residuals between getValue(x) and each point's first Y value; an empty
-        /// list gives 0.
+        /// Sum of squared residuals between getExponentialValue(x), the model whose parameters the
+        /// mutation changes, and each point's first Y value; an empty list gives 0.
         /// </summary>
         public void evaluate(List<DataPoint> originalDataPoints)
         {
@@ -268,7 +268,7 @@ namespace Analyzer.Sequence_Detail_Analyzer
             {
                 double y = originalDataPoints[i].YValues[0];
                 double x = originalDataPoints[i].XValue;
-                double newY = getValue(x);
+                double newY = getExponentialValue(x);
                 distance += Math.Pow(newY - y, 2);
             }
             quality = distance;
