@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Forms_Transplant.GUI_Forms;
 
 namespace Analyzer.Evolution_Strategy {
     /// <summary>
@@ -111,7 +112,7 @@ namespace Analyzer.Evolution_Strategy {
 
             if (!System.IO.Directory.Exists(cleanFileNameForFolder))
             {
-                string newFolderName = System.IO.Path.Combine(@"c:\\public\\imex\\diversity\\", cleanFileNameForFolder);
+                string newFolderName = System.IO.Path.Combine(new Utilities().path, "diversity", cleanFileNameForFolder);
                 System.IO.Directory.CreateDirectory(newFolderName);
             }
 
