@@ -177,15 +177,8 @@ namespace Tests
             var problem = new Problem(CurveX.ToList(), CurveY.ToList());
             var start = new Solution();
             start.Evaluate(problem);
-            _ = Output;
-            string cwd = Environment.CurrentDirectory;
-            List<Solution> solutions;
-            try
-            {
-                Environment.CurrentDirectory = Folder; // it makes a folder under the working directory
-                solutions = new ESCalculation(problem, "fit.txt").performEvolutionStrategy();
-            }
-            finally { Environment.CurrentDirectory = cwd; }
+            _ = Output; // it makes the folder diversity/fit in the output folder
+            List<Solution> solutions = new ESCalculation(problem, "fit.txt").performEvolutionStrategy();
 
             Assert.Equal(20, solutions.Count);
             Assert.Equal(solutions.Select(s => s.quality).OrderBy(q => q), solutions.Select(s => s.quality));
