@@ -22,9 +22,10 @@ namespace Analyzer
         private const string regAllelLevel = "<.*class=\"allele_note\"><.*>(.*)</.*></.*>";
 
         /// <summary>
-        /// Each entry of urlList is appended as the group query value.
+        /// Each entry of urlList is appended as the group query value. The environment variable
+        /// IMGT_GENE_TABLE_URL, read once, replaces this address (e.g. by a local stand-in).
         /// </summary>
-        private const string uri = "http://www.imgt.org/IMGTrepertoire/index.php?section=LocusGenes&repertoire=genetable&species=human&group=";
+        private static readonly string uri = Environment.GetEnvironmentVariable("IMGT_GENE_TABLE_URL") ?? "http://www.imgt.org/IMGTrepertoire/index.php?section=LocusGenes&repertoire=genetable&species=human&group=";
 
         List<string> urls;
         string targetPath;
