@@ -11,6 +11,8 @@ namespace Transplant.GUI {
         private System.Windows.Forms.ToolStripMenuItem comparerToolStripMenuItem;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
         private System.Windows.Forms.ToolStripMenuItem exitToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem settingsToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem updateGeneListsToolStripMenuItem;
 
         /// <summary>
         /// Clean up any resources being used.
@@ -36,13 +38,16 @@ namespace Transplant.GUI {
             this.comparerToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
             this.exitToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.settingsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.updateGeneListsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.mainMenuStrip.SuspendLayout();
             this.SuspendLayout();
             // 
             // mainMenuStrip
             // 
             this.mainMenuStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.fileToolStripMenuItem});
+            this.fileToolStripMenuItem,
+            this.settingsToolStripMenuItem});
             this.mainMenuStrip.Location = new System.Drawing.Point(0, 0);
             this.mainMenuStrip.Name = "mainMenuStrip";
             this.mainMenuStrip.Size = new System.Drawing.Size(1200, 24);
@@ -86,6 +91,22 @@ namespace Transplant.GUI {
             this.exitToolStripMenuItem.Size = new System.Drawing.Size(220, 22);
             this.exitToolStripMenuItem.Text = "Exit";
             this.exitToolStripMenuItem.Click += new System.EventHandler(this.exitToolStripMenuItem_Click);
+            // 
+            // settingsToolStripMenuItem
+            // 
+            this.settingsToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.updateGeneListsToolStripMenuItem});
+            this.settingsToolStripMenuItem.Name = "settingsToolStripMenuItem";
+            this.settingsToolStripMenuItem.Size = new System.Drawing.Size(61, 20);
+            this.settingsToolStripMenuItem.Text = "Settings";
+            // 
+            // updateGeneListsToolStripMenuItem
+            // 
+            this.updateGeneListsToolStripMenuItem.Image = global::Forms_Transplant.Properties.Resources.Download_icon;
+            this.updateGeneListsToolStripMenuItem.Name = "updateGeneListsToolStripMenuItem";
+            this.updateGeneListsToolStripMenuItem.Size = new System.Drawing.Size(220, 22);
+            this.updateGeneListsToolStripMenuItem.Text = "Update IMGT Gene Lists";
+            this.updateGeneListsToolStripMenuItem.Click += new System.EventHandler(this.updateGeneListsToolStripMenuItem_Click);
             // 
             // MainWindow
             // 

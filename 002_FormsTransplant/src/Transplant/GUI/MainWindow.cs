@@ -1,6 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Net;
 using System.Windows.Forms;
+using Analyzer;
 using Forms_Transplant.GUI_Forms;
 using Transplant.GUI.GUI_Forms;
 
@@ -32,6 +35,34 @@ namespace Transplant.GUI {
             MultiClonalityComparer comparer = new MultiClonalityComparer();
             comparer.MdiParent = this;
             comparer.Show();
+        }
+
+        /// <summary>
+        /// Downloads the V, D and J gene tables of each receptor type the program offers (only TRB,
+        /// TRD and IGH have D genes) into the output's current folder, where the V(D)J views and
+        /// the comparer read them.
+        /// </summary>
+        private void updateGeneListsToolStripMenuItem_Click(object sender, EventArgs e) {
+            List<string> groups = new List<string>();
+            foreach (string receptor in Enum.GetNames(typeof(ComparerParameters.Receptor))) {
+                groups.Add(receptor + "V");
+                if (receptor == "TRB" || receptor == "TRD" || receptor == "IGH") {
+                    groups.Add(receptor + "D");
+                }
+                groups.Add(receptor + "J");
+            }
+            string message = "The IMGT gene lists are updated.";
+            this.Cursor = Cursors.WaitCursor;
+            try {
+                new GeneAllelDownload(groups, new Utilities().path + "current" + Path.DirectorySeparatorChar);
+            }
+            catch (WebException ex) {
+                message = "The IMGT gene table server cannot be reached: " + ex.Message;
+            }
+            finally {
+                this.Cursor = Cursors.Default;
+            }
+            MessageBox.Show(message, "Update IMGT Gene Lists");
         }
 
         private void exitToolStripMenuItem_Click(object sender, EventArgs e) {
