@@ -36,7 +36,8 @@ namespace Tests
 
         /// <summary>
         /// Points FilePath.txt at a fresh output folder for this test run (restoring or removing
-        /// it at exit) and makes the folders the analyses write to.
+        /// it, and removing the run's folder, at the end) and makes the folders the analyses write
+        /// to.
         /// </summary>
         public static string Output
         {
@@ -49,10 +50,12 @@ namespace Tests
                         output = Path.Combine(Folder, "output") + Path.DirectorySeparatorChar;
                         Directory.CreateDirectory(Path.GetDirectoryName(Utilities.settingsFile));
                         string previous = File.Exists(Utilities.settingsFile) ? File.ReadAllText(Utilities.settingsFile) : null;
-                        AppDomain.CurrentDomain.ProcessExit += (s, e) =>
+                        // The tests run in an application domain of their own, unloaded at the end.
+                        AppDomain.CurrentDomain.DomainUnload += (s, e) =>
                         {
                             if (previous != null) File.WriteAllText(Utilities.settingsFile, previous);
                             else File.Delete(Utilities.settingsFile);
+                            Directory.Delete(Folder, true);
                         };
                         File.WriteAllText(Utilities.settingsFile, output + Environment.NewLine);
                         new Utilities().setFolderStructure(output);
