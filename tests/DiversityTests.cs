@@ -64,11 +64,11 @@ namespace Tests
         }
 
         [Theory]
-        [InlineData("CDR3", "PRODUCTIVE", true, "1 1 2 3 3")]
+        [InlineData("CDR3", "productive", true, "1 1 2 3 3")]
         [InlineData("CDR1", "all", false, "1 1 1 1 1 1")]
         [InlineData("VJ", "all", true, "1 1 2 3 3 3")]
-        [InlineData("Nucleotide", "PRODUCTIVE", true, "1 1 2 3 4")]
-        [InlineData("CDR3", "UNKNOWN", true, "")]
+        [InlineData("Nucleotide sequence", "productive", true, "1 1 2 3 4")]
+        [InlineData("CDR3", "unknown", true, "")]
         public void The_curve_counts_the_chosen_clonotypes_and_functionality(string clonotype, string functionality, bool gapped, string curve)
         {
             TestArchive.Output.ToString();
@@ -94,7 +94,7 @@ namespace Tests
                 Assert.Equal(curve, Curve(view));
                 Assert.Equal(curve != "", Ui.Field<Button>(view, "pinButton").Enabled);
                 if (curve == "")
-                    Assert.Equal("The IMGT set holds no UNKNOWN sequences with a CDR3 clonotype.", Ui.Messages.Last());
+                    Assert.Equal("The IMGT set holds no unknown sequences with a CDR3 clonotype.", Ui.Messages.Last());
             }
         }
     }

@@ -53,20 +53,7 @@ namespace Forms_Transplant.Views
         {
             string clonotype = clonotypeComboBox.SelectedItem.ToString();
             string functionality = functionalityComboBox.SelectedItem.ToString();
-            LoadIMGTFiles loader = analyzer.loader;
-
-            // As in setCloneBasics: CDR clonotypes come from the amino acid table the set was
-            // loaded with (the loader reads the gapped or the ungapped one), the V-J pairings and
-            // nucleotide sequences from the summary.
-            bool gapped = loader.gappedAAData != null;
-            MySequenceData data = loader.mySequenceData;
-            if (clonotype.Contains("CDR"))
-            {
-                data = gapped ? loader.gappedAAData : loader.ungappedAAData;
-            }
-            // selectClonalitySelection knows the CDR functionalities in upper case only; the V-J
-            // and nucleotide branches lower-case them again.
-            Dictionary<string, SequenceAnalyzer.CloneList> clones = analyzer.createDiversityClones(data, gapped, clonotype, functionality == "all" ? functionality : functionality.ToUpper()).ElementAt(0);
+            Dictionary<string, SequenceAnalyzer.CloneList> clones = selectClones(analyzer, clonotype, functionality).ElementAt(0);
 
             List<KeyValuePair<string, SequenceAnalyzer.CloneList>> ordered = clones.OrderByDescending(clone => clone.Value.cloneCounter).ToList();
             content = new CloneDetail();
@@ -78,6 +65,22 @@ namespace Forms_Transplant.Views
             content.totalClones = analyzer.calculateTotalClonesNumber(clones);
             showClones();
             pinButton.Enabled = true;
+        }
+
+        /// <summary>
+        /// The clones of the chosen clonotype and functionality ("all" or lower case, as the lists
+        /// show them). As in setCloneBasics, CDR clonotypes come from the amino acid table the set
+        /// was loaded with (the loader reads the gapped or the ungapped one), the V-J pairings and
+        /// nucleotide sequences from the summary.
+        /// </summary>
+        internal static List<Dictionary<string, SequenceAnalyzer.CloneList>> selectClones(SequenceAnalyzer analyzer, string clonotype, string functionality)
+        {
+            LoadIMGTFiles loader = analyzer.loader;
+            bool gapped = loader.gappedAAData != null;
+            MySequenceData data = !clonotype.Contains("CDR") ? loader.mySequenceData : gapped ? loader.gappedAAData : loader.ungappedAAData;
+            // selectClonalitySelection knows the CDR functionalities in upper case only; the V-J
+            // and nucleotide branches lower-case them again.
+            return analyzer.createDiversityClones(data, gapped, clonotype, functionality == "all" ? functionality : functionality.ToUpper());
         }
 
         /// <summary>

@@ -85,7 +85,7 @@ namespace Forms_Transplant.Views
             "CDR2",
             "CDR3",
             "VJ",
-            "Nucleotide"});
+            "Nucleotide sequence"});
             this.clonotypeComboBox.Location = new System.Drawing.Point(75, 21);
             this.clonotypeComboBox.Name = "clonotypeComboBox";
             this.clonotypeComboBox.Size = new System.Drawing.Size(110, 21);
@@ -105,9 +105,9 @@ namespace Forms_Transplant.Views
             this.functionalityComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.functionalityComboBox.Items.AddRange(new object[] {
             "all",
-            "PRODUCTIVE",
-            "UNPRODUCTIVE",
-            "UNKNOWN"});
+            "productive",
+            "unproductive",
+            "unknown"});
             this.functionalityComboBox.Location = new System.Drawing.Point(280, 21);
             this.functionalityComboBox.Name = "functionalityComboBox";
             this.functionalityComboBox.Size = new System.Drawing.Size(120, 21);

@@ -8,7 +8,6 @@ using Analyzer.Datatypes;
 using Analyzer.Evolution_Strategy;
 using Analyzer.Graphical_Analyzer;
 using Analyzer.Sequence_Detail_Analyzer;
-using Importer;
 using Transplant.GUI;
 
 namespace Forms_Transplant.Views
@@ -53,11 +52,7 @@ namespace Forms_Transplant.Views
         {
             string clonotype = clonotypeComboBox.SelectedItem.ToString();
             string functionality = functionalityComboBox.SelectedItem.ToString();
-            bool gapped = analyzer.loader.gappedAAData != null;
-            // CDR clonotypes are read from the amino acid table the set was loaded with, VJ and
-            // nucleotide clonotypes from the summary, as setCloneBasics does.
-            MySequenceData data = !clonotype.Contains("CDR") ? analyzer.loader.mySequenceData : gapped ? analyzer.loader.gappedAAData : analyzer.loader.ungappedAAData;
-            List<Dictionary<string, SequenceAnalyzer.CloneList>> clones = analyzer.createDiversityClones(data, gapped, clonotype, functionality);
+            List<Dictionary<string, SequenceAnalyzer.CloneList>> clones = ClonalityReducedDisplay.selectClones(analyzer, clonotype, functionality);
 
             // Each clone list holds its sequence numbers in file order: sorted together they give
             // the order the sequences were read in, and a clonotype is new at its first number.
