@@ -1044,7 +1044,7 @@ namespace Analyzer.Graphical_Analyzer
             }
         }
         /// <summary>
-        /// Keeps only the part after the last backslash. For example, "C:\\data\\s1.txt" becomes
+        /// Keeps only the part after the last backslash or slash. For example, "C:\\data\\s1.txt" becomes
         /// "s1.txt". Different folders holding the same file name collide as series names.
         /// </summary>
         private List<string> filenamePreprocessing(List<string> filenames)
@@ -1052,7 +1052,7 @@ namespace Analyzer.Graphical_Analyzer
             List<string> seriesNames = new List<string>();
             foreach (string filename in filenames)
             {
-                string[] names = filename.Split('\\');
+                string[] names = filename.Split('\\', '/');
                 seriesNames.Add(names.Last());
             }
             return seriesNames;

@@ -416,7 +416,7 @@ namespace Forms_Transplant.GUI_Forms
 
             for (int i = 0; i < filenames.Count; i++)
             {
-                string[] splitted = filenames.ElementAt(i).Split('\\');
+                string[] splitted = filenames.ElementAt(i).Split('\\', '/');
                 string onlyTheName = splitted.Last();
 
                 table.Columns.Add("Sample: " + onlyTheName.ToString());
@@ -1159,9 +1159,8 @@ namespace Forms_Transplant.GUI_Forms
             {
                 string path = this.saveFileDialog1.FileName;
 
-                // The .jpeg extension is always appended, so a name that already ends in .jpeg is
-                // saved as ".jpeg.jpeg".
-                this.charter.SaveImage(path + ".jpeg", ImageFormat.Jpeg);
+                // The dialog adds .jpeg itself under the JPEG filter; the name gets it once.
+                this.charter.SaveImage(path.EndsWith(".jpeg") ? path : path + ".jpeg", ImageFormat.Jpeg);
             }
         }
 
