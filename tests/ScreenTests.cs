@@ -97,6 +97,7 @@ namespace Tests
                 Assert.Equal(5, set.Nodes[0].Nodes.Count);
                 Assert.Equal(new[] { "Sequence Analysis Results", "Primer Analysis Results", "Clone Analysis Results", "Diversity Analysis Results", "V(D)J Visualizer Results" }, set.Nodes[1].Nodes.Cast<TreeNode>().Select(n => n.Text));
                 Assert.Equal("Patient ID: patient7.run.zip", Ui.Field<Label>(Ui.Field<AnalyzerSelection>(problem, "analyzerSelection1"), "patientLabel").Text);
+                Assert.Equal(new[] { "Patient ID:", "patient7.run.zip", "Data Information: ", "tube B", "" }, Ui.Field<TextBox>(problem, "textBox1").Lines);
                 // The analysis files its clone reports under the patient ID cut at the first dot.
                 Assert.True(Directory.Exists(Path.Combine(TestArchive.Output, "results", "patient7")));
             }

@@ -8,7 +8,11 @@ namespace Forms_Transplant.GUI_Forms
     {
         public enum GeneCombination { VJ, VD, JD, VDJ, CDR3 }
         public enum Functionality { all, productive, nonproductive, unknown }
-        public enum Receptor { TRA, TRB, TRG, TRD, IGH, IGK, IGL }
+        /// <summary>
+        /// The receptors whose gene list names GenCombinationGenerator reads: it takes each name
+        /// after its 'B' or 'H', as in TRBV20-1 or IGHV1-2.
+        /// </summary>
+        public enum Receptor { TRB, IGH }
 
         public GeneCombination GeneSelector { get; set; } = GeneCombination.CDR3;
         public Functionality FunctionalitySelector { get; set; } = Functionality.all;

@@ -87,13 +87,8 @@ namespace Forms_Transplant.GUI_Forms {
             // 
             this.receptorComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.receptorComboBox.Items.AddRange(new object[] {
-            "TRA",
             "TRB",
-            "TRG",
-            "TRD",
-            "IGH",
-            "IGK",
-            "IGL"});
+            "IGH"});
             this.receptorComboBox.Location = new System.Drawing.Point(190, 81);
             this.receptorComboBox.Name = "receptorComboBox";
             this.receptorComboBox.Size = new System.Drawing.Size(100, 21);

@@ -38,17 +38,14 @@ namespace Transplant.GUI {
         }
 
         /// <summary>
-        /// Downloads the V, D and J gene tables of each receptor type the program offers (only TRB,
-        /// TRD and IGH have D genes) into the output's current folder, where the V(D)J views and
-        /// the comparer read them.
+        /// Downloads the V, D and J gene tables of each receptor type the program offers into the
+        /// output's current folder, where the V(D)J views and the comparer read them.
         /// </summary>
         private void updateGeneListsToolStripMenuItem_Click(object sender, EventArgs e) {
             List<string> groups = new List<string>();
             foreach (string receptor in Enum.GetNames(typeof(ComparerParameters.Receptor))) {
                 groups.Add(receptor + "V");
-                if (receptor == "TRB" || receptor == "TRD" || receptor == "IGH") {
-                    groups.Add(receptor + "D");
-                }
+                groups.Add(receptor + "D");
                 groups.Add(receptor + "J");
             }
             string message = "The IMGT gene lists are updated.";

@@ -35,8 +35,8 @@ namespace Transplant.GUI
         #region Constructor
 
         /// <summary>
-        /// Takes an analyzer that was already built, so the analysis is not run again. Unlike the
-        /// other constructor, it also fills the patient and data text box.
+        /// Takes an analyzer that was already built, so the analysis is not run again. Both
+        /// constructors fill the patient and data text box.
         /// </summary>
         public ProblemWindow(LoadIMGTFiles loader, SequenceAnalyzer analyzer, bool sequenceFile)
         {
@@ -90,8 +90,7 @@ namespace Transplant.GUI
             this.filenames = loader.files;
             this.name = loader.fileName;
             this.loader = loader;
-            // Builds the analysis from the loader here. Unlike the other constructor, this one
-            // does not call fillData, so the patient box stays empty.
+            // Builds the analysis from the loader here, unlike the other constructor.
             this.analyzer = new SequenceAnalyzer(loader, sequenceFile);
             
             if (!(loader.wellThreshold < analyzer.basicInformation.noResultSequences))
@@ -112,6 +111,7 @@ namespace Transplant.GUI
                _loadAnalysis = true;
                addToTree(filenames, name);
             }
+            fillData();
         }
         #endregion       
 
