@@ -48,7 +48,7 @@ namespace Forms_Transplant.GUI_Forms {
             this.label1.Name = "label1";
             this.label1.Size = new System.Drawing.Size(163, 13);
             this.label1.TabIndex = 0;
-            this.label1.Text = "'No result' threshold (0 = none):";
+            this.label1.Text = "'No result' threshold:";
             // 
             // thresholdNumericUpDown
             // 
