@@ -224,9 +224,7 @@ namespace Forms_Transplant.User_Controlls
             {
                 alleleRadioButton.Checked = true;
             }
-            xAxisComboBox.SelectedItem = this.content.combination;
             yAxisComboBox.SelectedItem = "Count";
-            cutOfHistoTextBox.Text = this.content.cutOf.ToString();
             titleTextbox.Text = this.content.histotitle;
             xAxisTextBox.Text = this.content.histoxLabel;
             yAxisTextBox.Text = this.content.histoyLabel;
@@ -269,6 +267,9 @@ namespace Forms_Transplant.User_Controlls
                     pictureBox1.Image = imageHeatMap;
                     pictureBox1.Update();
                 }
+            // Set after the chart type, whose CheckedChanged resets the combination and the cutoff.
+            xAxisComboBox.SelectedItem = this.content.combination;
+            cutOfHistoTextBox.Text = this.content.cutOf.ToString();
             titleTextbox.ReadOnly = true;
             xAxisTextBox.ReadOnly = true;
             yAxisTextBox.ReadOnly = true;
@@ -1107,16 +1108,16 @@ namespace Forms_Transplant.User_Controlls
 
         /// <summary>
         /// Maps the mouse position to a heat map cell. With xOffset 50 and stepWidth 20, X = 95
-        /// gives (95 - 50) / 20 = 2.25, which truncates to column 2. Truncation goes toward zero,
-        /// so a point just left of the offset also maps to column 0.
+        /// gives (95 - 50) / 20 = 2.25, which rounds down to column 2. A point left of the offset
+        /// rounds down to a negative column, outside the grid.
         /// </summary>
         private void pictureBox1_MouseMove(object sender, MouseEventArgs e)
         {
             if ((Control.MouseButtons != MouseButtons.None)) return;
 
             // Convert mouse position to heat map grid
-            int col = (int)((e.X - viewerHeatmap.xOffset) / viewerHeatmap.stepWidth);
-            int row = (int)((e.Y - viewerHeatmap.yOffset) / viewerHeatmap.stepHeigth);
+            int col = (int)Math.Floor((e.X - viewerHeatmap.xOffset) / viewerHeatmap.stepWidth);
+            int row = (int)Math.Floor((e.Y - viewerHeatmap.yOffset) / viewerHeatmap.stepHeigth);
 
             string tooltip = String.Empty;
 
@@ -1359,6 +1360,7 @@ namespace Forms_Transplant.User_Controlls
     private void heatMap_CheckedChanged(object sender, EventArgs e)
     {
         sortButton.Enabled = false;
+        colorCheckBox.Enabled = true;
         cutOfHistoTextBox.Text = "0";
         cutOfHistoTextBox.ReadOnly = true;
         tableButton.Enabled = false;
