@@ -2,7 +2,6 @@ using System.Linq;
 using System.Windows.Forms;
 using Analyzer.Sequence_Detail_Analyzer;
 using Forms_Transplant.GUI_Forms;
-using Forms_Transplant.User_Controlls;
 using Forms_Transplant.Views;
 using Importer;
 using Transplant.GUI;
@@ -32,11 +31,7 @@ namespace Tests
             {
                 main.Show();
                 ProblemWindow problem = ScreenTests.Import(main, TestArchive.Sample("clones"));
-                Ui.Click(problem, "newButton");
-                AnalyzerSelection selection = Ui.Field<SplitContainer>(problem, "splitContainer1").Panel2.Controls.OfType<AnalyzerSelection>().Single();
-                Ui.Click(selection, "cloneButton");
-                AnalysisResultWindow window = main.MdiChildren.OfType<AnalysisResultWindow>().Last();
-                ClonalityReducedDisplay view = window.tabControl1.TabPages.Cast<TabPage>().Last().Controls.OfType<ClonalityReducedDisplay>().Single();
+                ClonalityReducedDisplay view = ScreenTests.NewAnalysis<ClonalityReducedDisplay>(problem, "cloneButton");
 
                 Assert.Equal(new[] { "CASSLGQAYEQYF 2 66.67", "CASSPDRGNTEAFF 1 33.33" }, Analyse(view, "CDR3", "productive"));
                 Assert.Equal(new[] { "V20-1 J2-1 2 40", "V5-1 J1-1 1 20", "V5-1 J2-1 1 20", "V20-1 J1-1 1 20" }, Analyse(view, "VJ", "all"));
@@ -47,8 +42,7 @@ namespace Tests
                 TreeView tree = Ui.Field<TreeView>(problem, "treeView1");
                 TreeNode pinned = tree.Nodes[0].LastNode.Nodes[2].Nodes.Cast<TreeNode>().Single();
                 Assert.Equal("Clone Analysis Results", pinned.Parent.Text);
-                Ui.Call(problem, "treeView1_MouseDoubleClick", null, new TreeNodeMouseClickEventArgs(pinned, MouseButtons.Left, 2, 0, 0));
-                ClonalityReducedDisplay reopened = main.MdiChildren.OfType<AnalysisResultWindow>().SelectMany(w => w.tabControl1.TabPages.Cast<TabPage>()).SelectMany(t => t.Controls.OfType<ClonalityReducedDisplay>()).Last();
+                ClonalityReducedDisplay reopened = ScreenTests.Reopen<ClonalityReducedDisplay>(problem, pinned);
                 Assert.NotSame(view, reopened);
                 Assert.Equal(Rows(view), Rows(reopened));
                 Assert.Equal("VJ", Ui.Field<ComboBox>(reopened, "clonotypeComboBox").SelectedItem);

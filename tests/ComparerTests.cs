@@ -61,24 +61,6 @@ namespace Tests
             return Ui.Field<TabControl>(comparer, "tabControl1");
         }
 
-        /// <summary>
-        /// Answers the next colour dialog with the given colour, as picking it and pressing OK.
-        /// </summary>
-        private static void AnswerColor(ColorDialog dialog, Color color)
-        {
-            Timer timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                Form form = Ui.Field<Form>(dialog, "form");
-                if (form == null || !form.Visible) return;
-                timer.Stop();
-                timer.Dispose();
-                Ui.Field<Panel>(dialog, "selectedColorPanel").BackColor = color;
-                Ui.Field<Button>(dialog, "okButton").PerformClick();
-            };
-            timer.Start();
-        }
-
         [Theory]
         [InlineData("CDR3", "all", 0, "CASSX 75/25 CASSY 25/0 CASSZ 0/50 CASSW 0/25", 4)]
         [InlineData("CDR3", "productive", 0, "CASSX 75/33.3 CASSY 25/0 CASSZ 0/66.7", 3)]
@@ -161,7 +143,7 @@ namespace Tests
                 ColorDialog dialog = Ui.Field<ColorDialog>(comparer, "colorDialog1");
                 foreach (Color colour in new[] { Color.Orange, Color.Purple })
                 {
-                    AnswerColor(dialog, colour);
+                    Ui.AnswerColorDialog(dialog, colour);
                     Ui.Click(comparer, "colorButton");
                 }
                 Ui.AnswerMessageBox(DialogResult.OK);

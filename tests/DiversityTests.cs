@@ -7,7 +7,6 @@ using Analyzer.Datatypes;
 using Analyzer.Evolution_Strategy;
 using Analyzer.Sequence_Detail_Analyzer;
 using Forms_Transplant.GUI_Forms;
-using Forms_Transplant.User_Controlls;
 using Forms_Transplant.Views;
 using Importer;
 using Transplant.GUI;
@@ -23,11 +22,6 @@ namespace Tests
             return chart.Series.Count == 0 ? "" : string.Join(" ", chart.Series["original diversity curve"].Points.Select(p => p.YValues[0]));
         }
 
-        private static DiversityReducedDisplay Opened(MainWindow main)
-        {
-            return main.MdiChildren.OfType<AnalysisResultWindow>().SelectMany(w => w.tabControl1.TabPages.Cast<TabPage>()).SelectMany(t => t.Controls.OfType<DiversityReducedDisplay>()).Last();
-        }
-
         [Fact]
         public void Diversity_analysis_fits_the_curve_pins_and_reopens()
         {
@@ -35,10 +29,7 @@ namespace Tests
             {
                 main.Show();
                 ProblemWindow problem = ScreenTests.Import(main, TestArchive.Sample("diversity.run"));
-                Ui.Click(problem, "newButton");
-                AnalyzerSelection selection = Ui.Field<SplitContainer>(problem, "splitContainer1").Panel2.Controls.OfType<AnalyzerSelection>().Single();
-                Ui.Click(selection, "diversityButton");
-                DiversityReducedDisplay view = Opened(main);
+                DiversityReducedDisplay view = ScreenTests.NewAnalysis<DiversityReducedDisplay>(problem, "diversityButton");
                 Ui.Click(view, "startButton");
 
                 // CDR3 of all sequences in file order: A, A, B, C, D.
@@ -54,8 +45,7 @@ namespace Tests
 
                 Ui.Click(view, "pinButton");
                 TreeNode pinned = Ui.Field<TreeView>(problem, "treeView1").Nodes[0].LastNode.Nodes[3].Nodes.Cast<TreeNode>().Single();
-                Ui.Call(problem, "treeView1_MouseDoubleClick", null, new TreeNodeMouseClickEventArgs(pinned, MouseButtons.Left, 2, 0, 0));
-                DiversityReducedDisplay reopened = Opened(main);
+                DiversityReducedDisplay reopened = ScreenTests.Reopen<DiversityReducedDisplay>(problem, pinned);
                 Assert.NotSame(view, reopened);
                 Assert.Equal("1 1 2 3 4", Curve(reopened));
                 Assert.DoesNotContain(new[] { "startButton", "pinButton" }, b => Ui.Field<Button>(reopened, b).Enabled);

@@ -3,7 +3,6 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using Forms_Transplant.GUI_Forms;
-using Forms_Transplant.User_Controlls;
 using Forms_Transplant.Views;
 using Transplant.GUI;
 using Transplant.GUI.GUI_Forms;
@@ -19,15 +18,7 @@ namespace Tests
     {
         private static GraphicAnalyzer Open(MainWindow main, string archive)
         {
-            ProblemWindow problem = ScreenTests.Import(main, archive);
-            Ui.Click(problem, "newButton");
-            Ui.Click(Ui.Field<SplitContainer>(problem, "splitContainer1").Panel2.Controls.OfType<AnalyzerSelection>().Single(), "graphicsButton");
-            return Opened(main);
-        }
-
-        private static GraphicAnalyzer Opened(MainWindow main)
-        {
-            return main.MdiChildren.OfType<AnalysisResultWindow>().SelectMany(w => w.tabControl1.TabPages.Cast<TabPage>()).SelectMany(t => t.Controls.OfType<GraphicAnalyzer>()).Last();
+            return ScreenTests.NewAnalysis<GraphicAnalyzer>(ScreenTests.Import(main, archive), "graphicsButton");
         }
 
         private static Series Drawn(GraphicAnalyzer view)
@@ -50,8 +41,7 @@ namespace Tests
             view.pinButton.PerformClick();
             Assert.False(view.pinButton.Enabled);
             TreeNode pinned = Ui.Field<TreeView>(problem, "treeView1").Nodes[0].LastNode.Nodes[0].Nodes.Cast<TreeNode>().Single();
-            Ui.Call(problem, "treeView1_MouseDoubleClick", null, new TreeNodeMouseClickEventArgs(pinned, MouseButtons.Left, 2, 0, 0));
-            GraphicAnalyzer reopened = Opened(main);
+            GraphicAnalyzer reopened = ScreenTests.Reopen<GraphicAnalyzer>(problem, pinned);
             Assert.NotSame(view, reopened);
             Assert.False(reopened.loadButton.Enabled || reopened.pinButton.Visible);
             return reopened;
@@ -98,17 +88,7 @@ namespace Tests
                 view.geneUsageListbox.SelectedItem = "V";
                 Assert.Empty(view.functionalityListBox.SelectedItems);
 
-                ColorDialog dialog = Ui.Field<ColorDialog>(view, "colorDialog1");
-                Timer answer = new Timer { Interval = 50 };
-                answer.Tick += (s, e) =>
-                {
-                    Form form = Ui.Field<Form>(dialog, "form");
-                    if (form == null || !form.Visible) return;
-                    answer.Stop();
-                    dialog.Color = Color.Red;
-                    Ui.Click(dialog, "okButton");
-                };
-                answer.Start();
+                Ui.AnswerColorDialog(Ui.Field<ColorDialog>(view, "colorDialog1"), Color.Red);
                 view.colorButton.PerformClick();
                 Assert.Equal("Red", view.colorTextbox.Text);
 

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using Forms_Transplant.GUI_Forms;
-using Forms_Transplant.User_Controlls;
 using Forms_Transplant.Views;
 using Transplant.GUI;
 using Xunit;
@@ -19,15 +18,7 @@ namespace Tests
         /// </summary>
         private static PrimerView OpenPrimerView(ProblemWindow problem)
         {
-            Ui.Click(problem, "newButton");
-            AnalyzerSelection selection = Ui.Field<SplitContainer>(problem, "splitContainer1").Panel2.Controls.OfType<AnalyzerSelection>().Single();
-            Ui.Click(selection, "primerButton");
-            return Opened<PrimerView>(problem).Last();
-        }
-
-        private static T[] Opened<T>(ProblemWindow problem) where T : Control
-        {
-            return problem.MdiParent.MdiChildren.OfType<AnalysisResultWindow>().SelectMany(w => w.tabControl1.TabPages.Cast<TabPage>()).SelectMany(t => t.Controls.OfType<T>()).ToArray();
+            return ScreenTests.NewAnalysis<PrimerView>(problem, "primerButton");
         }
 
         private static void LoadPrimers(PrimerView view, string text)
@@ -46,27 +37,6 @@ namespace Tests
         private static string Title(Chart chart)
         {
             return Ui.Field<string>(Ui.Field<System.Collections.Generic.List<Title>>(chart.Titles, "list").Single(), "text");
-        }
-
-        private static void Reopen(ProblemWindow problem, TreeNode node)
-        {
-            Ui.Call(problem, "treeView1_MouseDoubleClick", null, new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 2, 0, 0));
-        }
-
-        /// <summary>
-        /// Picks the colour in the next showing of the colour dialog and confirms it.
-        /// </summary>
-        private static void AnswerColorDialog(ColorDialog dialog, Color color)
-        {
-            Timer timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                if (!Ui.Field<Form>(dialog, "form").Visible) return;
-                timer.Stop();
-                Ui.Field<Panel>(dialog, "selectedColorPanel").BackColor = color;
-                Ui.Click(dialog, "okButton");
-            };
-            timer.Start();
         }
 
         [Fact]
@@ -91,7 +61,7 @@ namespace Tests
                 view.startPrimerAnalysis.PerformClick();
                 Assert.Equal(new[] { "P1\tGGCC\t3\t75", "P2\tacgt\t2\t50", "P3\tTTTTTT\t0\t0" }, Rows(view));
 
-                GeneralGraphicalView chartView = Opened<GeneralGraphicalView>(problem).Single();
+                GeneralGraphicalView chartView = ScreenTests.OpenedViews<GeneralGraphicalView>(main).Single();
                 Chart chart = Ui.Field<Chart>(chartView, "chart1");
                 Series primers = chart.Series["Primers"];
                 Assert.Equal(new[] { "P1", "P2", "P3" }, primers.Points.Select(p => p.AxisLabel));
@@ -101,7 +71,7 @@ namespace Tests
                 chartView.titleTextBox.Text = "Primers of patient 7";
                 chartView.xAxisTextBox.Text = "primer";
                 chartView.yAxisTextbox.Text = "share [%]";
-                AnswerColorDialog(Ui.Field<ColorDialog>(chartView, "colorDialog1"), Color.Crimson);
+                Ui.AnswerColorDialog(Ui.Field<ColorDialog>(chartView, "colorDialog1"), Color.Crimson);
                 chartView.colorButton.PerformClick();
                 chartView.updateButton.PerformClick();
                 Assert.Equal("Primers of patient 7", Title(chart));
@@ -114,14 +84,12 @@ namespace Tests
                 TreeNode[] pinned = Ui.Field<TreeView>(problem, "treeView1").Nodes[0].LastNode.Nodes[1].Nodes.Cast<TreeNode>().ToArray();
                 Assert.Equal(2, pinned.Length);
 
-                Reopen(problem, pinned[1]);
-                PrimerView reopened = Opened<PrimerView>(problem).Last();
+                PrimerView reopened = ScreenTests.Reopen<PrimerView>(problem, pinned[1]);
                 Assert.NotSame(view, reopened);
                 Assert.Equal(Rows(view), Rows(reopened));
                 Assert.False(reopened.loadPrimerFileButton.Enabled || reopened.startPrimerAnalysis.Enabled || reopened.pinAnalysisButton.Enabled);
 
-                Reopen(problem, pinned[0]);
-                GeneralGraphicalView reopenedChart = Opened<GeneralGraphicalView>(problem).Last();
+                GeneralGraphicalView reopenedChart = ScreenTests.Reopen<GeneralGraphicalView>(problem, pinned[0]);
                 Chart redrawn = Ui.Field<Chart>(reopenedChart, "chart1");
                 Assert.NotSame(chart, redrawn);
                 Assert.Equal(new[] { 75.0, 50, 0 }, redrawn.Series["Primers"].Points.Select(p => p.YValues[0]));

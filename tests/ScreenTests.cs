@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -32,9 +33,36 @@ namespace Tests
             return Ui.Field<TreeView>(problem, "treeView1");
         }
 
-        private static T OpenedView<T>(MainWindow main) where T : Control
+        /// <summary>
+        /// The views of type T in the main window's analysis result windows, in opening order.
+        /// </summary>
+        public static IEnumerable<T> OpenedViews<T>(Form main) where T : Control
         {
-            return main.MdiChildren.OfType<AnalysisResultWindow>().SelectMany(w => w.tabControl1.TabPages.Cast<TabPage>()).SelectMany(t => t.Controls.OfType<T>()).Last();
+            return main.MdiChildren.OfType<AnalysisResultWindow>().SelectMany(w => w.tabControl1.TabPages.Cast<TabPage>()).SelectMany(t => t.Controls.OfType<T>());
+        }
+
+        public static T OpenedView<T>(Form main) where T : Control
+        {
+            return OpenedViews<T>(main).Last();
+        }
+
+        /// <summary>
+        /// New Analysis, then the selection panel's button; returns the view it opened.
+        /// </summary>
+        public static T NewAnalysis<T>(ProblemWindow problem, string button) where T : Control
+        {
+            Ui.Click(problem, "newButton");
+            Ui.Click(Ui.Field<SplitContainer>(problem, "splitContainer1").Panel2.Controls.OfType<AnalyzerSelection>().Single(), button);
+            return OpenedView<T>(problem.MdiParent);
+        }
+
+        /// <summary>
+        /// Double-clicks a pinned result node; returns the view it reopened.
+        /// </summary>
+        public static T Reopen<T>(ProblemWindow problem, TreeNode node) where T : Control
+        {
+            Ui.Call(problem, "treeView1_MouseDoubleClick", null, new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 2, 0, 0));
+            return OpenedView<T>(problem.MdiParent);
         }
 
         [Fact]
@@ -128,8 +156,7 @@ namespace Tests
 
                 Ui.Click(view, "button4");
                 TreeNode pinned = Tree(problem).Nodes[0].LastNode.Nodes[0].Nodes.Cast<TreeNode>().Single();
-                Ui.Call(problem, "treeView1_MouseDoubleClick", null, new TreeNodeMouseClickEventArgs(pinned, MouseButtons.Left, 2, 0, 0));
-                SequenceView reopened = OpenedView<SequenceView>(main);
+                SequenceView reopened = Reopen<SequenceView>(problem, pinned);
                 Assert.NotSame(view, reopened);
                 Assert.False(reopened.button4.Visible);
                 Assert.Equal("3", Ui.Field<TextBox>(reopened, "prodSeqTextBox").Text);

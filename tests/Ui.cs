@@ -83,6 +83,18 @@ namespace Tests
         }
 
         /// <summary>
+        /// Picks color in the next showing of the given colour dialog and confirms it.
+        /// </summary>
+        public static void AnswerColorDialog(ColorDialog dialog, System.Drawing.Color color)
+        {
+            WhenShown(() => Field<Form>(dialog, "form") != null && Field<Form>(dialog, "form").Visible, () =>
+            {
+                Field<Panel>(dialog, "selectedColorPanel").BackColor = color;
+                Field<Button>(dialog, "okButton").PerformClick();
+            });
+        }
+
+        /// <summary>
         /// Enters path into the next showing of the given file dialog and confirms it.
         /// </summary>
         public static void AnswerFileDialog(FileDialog dialog, string path)

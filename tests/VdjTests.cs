@@ -41,19 +41,12 @@ namespace Tests
             WriteLists();
             main.Show();
             problem = ScreenTests.Import(main, TestArchive.Sample());
-            Ui.Click(problem, "newButton");
-            Ui.Click(Ui.Field<SplitContainer>(problem, "splitContainer1").Panel2.Controls.OfType<AnalyzerSelection>().Single(), "vdjButton");
-            return LastView(main);
+            return ScreenTests.NewAnalysis<VDJCombinationView>(problem, "vdjButton");
         }
 
         private static VDJCombinationView Open(MainWindow main)
         {
             return Open(main, out ProblemWindow problem);
-        }
-
-        private static VDJCombinationView LastView(MainWindow main)
-        {
-            return main.MdiChildren.OfType<AnalysisResultWindow>().SelectMany(w => w.tabControl1.TabPages.Cast<TabPage>()).SelectMany(t => t.Controls.OfType<VDJCombinationView>()).Last();
         }
 
         private static Chart Chart(VDJCombinationView view)
@@ -286,9 +279,7 @@ namespace Tests
                 TreeNode category = Ui.Field<TreeView>(problem, "treeView1").Nodes[0].LastNode.Nodes[4];
                 Assert.Equal("V(D)J Visualizer Results", category.Text);
                 TreeNode pinned = category.Nodes.Cast<TreeNode>().Single();
-                Ui.Call(problem, "treeView1_MouseDoubleClick", null, new TreeNodeMouseClickEventArgs(pinned, MouseButtons.Left, 2, 0, 0));
-
-                VDJCombinationView reopened = LastView(main);
+                VDJCombinationView reopened = ScreenTests.Reopen<VDJCombinationView>(problem, pinned);
                 Assert.NotSame(view, reopened);
                 Assert.Equal(new[] { "V20-1 D1", "V5-1 D1" }, Labels(reopened));
                 Assert.Equal(new[] { "VD", "1" }, new[] { reopened.xAxisComboBox.SelectedItem, reopened.cutOfHistoTextBox.Text });
