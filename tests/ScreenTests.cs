@@ -17,12 +17,21 @@ namespace Tests
         /// <summary>
         /// Imports an archive the way a user does: File > Import, browse, Load Analysis.
         /// </summary>
-        public static ProblemWindow Import(MainWindow main, string archive, string dataInformation = "tube B")
+        public static ProblemWindow Import(MainWindow main, string archive, string dataInformation = "tube B", Action<ParameterSettingGUI> settings = null)
         {
             FileImporter importer = new FileImporter();
             importer.Show(main);
             Ui.AnswerFileDialog(Ui.Field<OpenFileDialog>(importer, "openFileDialog1"), archive);
             Ui.Click(importer, "pathSetButton");
+            if (settings != null)
+            {
+                Ui.AnswerForm<ParameterSettingGUI>(dialog =>
+                {
+                    settings(dialog);
+                    Ui.Click(dialog, "okButton");
+                });
+                Ui.Click(importer, "settingButton");
+            }
             Ui.Field<TextBox>(importer, "dataInformationTextBox").Text = dataInformation;
             Ui.Click(importer, "loadAnalysisButton");
             return main.MdiChildren.OfType<ProblemWindow>().LastOrDefault();
@@ -199,35 +208,75 @@ namespace Tests
         }
 
         [Theory]
-        [InlineData(DialogResult.No, 0)]
-        [InlineData(DialogResult.Yes, 1)]
-        public void A_set_without_no_result_sequences_asks_before_it_opens(DialogResult answer, int windows)
+        [InlineData(3, DialogResult.No, 0)]
+        [InlineData(3, DialogResult.Yes, 1)]
+        [InlineData(1, DialogResult.No, 1)]
+        public void A_set_asks_before_it_opens_when_its_no_result_sequences_reach_the_threshold(int noResults, DialogResult answer, int windows)
         {
             TestArchive.Output.ToString();
-            string archive = TestArchive.Write("clean", TestArchive.S("productive", "TRBV20-1*01", "TRBJ2-1*01", "CASSLGQAYEQYF"));
+            Seq[] seqs = new[] { new Seq() }.Concat(Enumerable.Range(0, noResults).Select(i => new Seq { Functionality = "No result" })).ToArray();
+            string archive = TestArchive.Write("noresult" + noResults, seqs);
             using (MainWindow main = new MainWindow())
+            using (Ui.AnswerMessageBox(answer))
             {
                 main.Show();
-                Ui.AnswerMessageBox(answer);
-                Import(main, archive);
-                Assert.StartsWith("The number of 'No result' sequences (0) is over or equal the threshold!", Ui.Messages.Last());
+                int messages = Ui.Messages.Count;
+                Import(main, archive, settings: dialog => Ui.Field<NumericUpDown>(dialog, "thresholdNumericUpDown").Value = 2);
+                Assert.Equal(noResults >= 2 ? new[] { "The number of 'No result' sequences (3) is over or equal the threshold! Do you still want to open the experiment?" } : new string[0], Ui.Messages.Skip(messages));
                 Assert.Equal(windows, main.MdiChildren.OfType<ProblemWindow>().Count());
             }
         }
 
         [Fact]
-        public void Add_data_set_files_a_second_set_and_selects_it()
+        public void Unticking_gapped_after_choosing_the_archive_loads_the_ungapped_analysis()
+        {
+            using (MainWindow main = new MainWindow())
+            {
+                main.Show();
+                ProblemWindow problem = Import(main, TestArchive.Sample(), settings: dialog => Ui.Field<CheckBox>(dialog, "gappedCheckBox").Checked = false);
+                // The clonotypes are counted from the ungapped amino acid table.
+                Assert.Null(problem.loader.gappedAAData);
+                Assert.Equal(2, problem.analyzer.basicInformation.clonotypesFunctional);
+            }
+        }
+
+        [Fact]
+        public void Pin_and_New_Analysis_with_a_file_entry_selected_warn()
         {
             using (MainWindow main = new MainWindow())
             {
                 main.Show();
                 ProblemWindow problem = Import(main, TestArchive.Sample());
-                Ui.AnswerFileDialog(Ui.Field<OpenFileDialog>(problem, "openFileDialog1"), TestArchive.Sample("second"));
+                SequenceView view = NewAnalysis<SequenceView>(problem, "sequenceButton");
+                TreeNode set = Tree(problem).Nodes[0];
+                Tree(problem).SelectedNode = set.Nodes[0].Nodes[1];
+                Ui.AnswerMessageBox(DialogResult.OK);
+                Ui.Click(view, "button4");
+                Ui.AnswerMessageBox(DialogResult.OK);
+                Ui.Click(problem, "newButton");
+                Assert.Equal(new[] { "Please select an IMGT set for performing analyses!", "Please select an IMGT Set from the treeview!" }, Ui.Messages.Skip(Ui.Messages.Count - 2));
+                Assert.Empty(set.LastNode.Nodes[0].Nodes);
+            }
+        }
+
+        [Fact]
+        public void Add_data_set_files_a_second_set_that_analyses_its_own_archive()
+        {
+            using (MainWindow main = new MainWindow())
+            {
+                main.Show();
+                ProblemWindow problem = Import(main, TestArchive.Sample());
+                Ui.AnswerFileDialog(Ui.Field<OpenFileDialog>(problem, "openFileDialog1"), TestArchive.Write("second", new Seq(), new Seq()));
                 Ui.Field<ToolStripMenuItem>(problem, "addDatasetToolStripMenuItem").PerformClick();
                 TreeView tree = Tree(problem);
                 Assert.Equal(new[] { "IMGT Set: sample.zip", "IMGT Set: second.zip" }, tree.Nodes.Cast<TreeNode>().Select(n => n.Text));
                 Assert.Same(tree.Nodes[1], tree.SelectedNode);
                 Assert.Equal("1_Summary_second.txt", tree.Nodes[1].Nodes[0].Nodes[0].Text);
+
+                Assert.Equal("2", Ui.Field<TextBox>(NewAnalysis<SequenceView>(problem, "sequenceButton"), "totalSeqTextBox").Text);
+                Assert.Equal("Patient ID: second.zip", Ui.Field<Label>(Ui.Field<SplitContainer>(problem, "splitContainer1").Panel2.Controls.OfType<AnalyzerSelection>().Single(), "patientLabel").Text);
+                tree.SelectedNode = tree.Nodes[0];
+                Assert.Equal("5", Ui.Field<TextBox>(NewAnalysis<SequenceView>(problem, "sequenceButton"), "totalSeqTextBox").Text);
             }
         }
     }

@@ -42,7 +42,7 @@ namespace Tests
             owner.GetType().GetMethod(method, Hidden | BindingFlags.Public).Invoke(owner, args);
         }
 
-        private static void WhenShown(Func<bool> shown, Action answer)
+        private static Timer WhenShown(Func<bool> shown, Action answer)
         {
             Timer timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
@@ -53,6 +53,7 @@ namespace Tests
                 answer();
             };
             timer.Start();
+            return timer;
         }
 
         private static Form OpenMessageBox()
@@ -61,11 +62,12 @@ namespace Tests
         }
 
         /// <summary>
-        /// Answers the next message box with the given result and records its text.
+        /// Answers the next message box with the given result and records its text; disposing the
+        /// returned timer withdraws the answer.
         /// </summary>
-        public static void AnswerMessageBox(DialogResult answer)
+        public static Timer AnswerMessageBox(DialogResult answer)
         {
-            WhenShown(() => OpenMessageBox() != null, () =>
+            return WhenShown(() => OpenMessageBox() != null, () =>
             {
                 Form box = OpenMessageBox();
                 Messages.Add(Field<string>(box, "msgbox_text"));

@@ -47,10 +47,10 @@ namespace Transplant.GUI
             this.loader = loader;
             this.analyzer = analyzer;
 
-            // The prompt appears whenever loader.wellThreshold is not less than noResultSequences.
-            // The caller should read loadAnalysis after construction: false means the user
-            // declined and Close was already called.
-            if (!(loader.wellThreshold < analyzer.basicInformation.noResultSequences))
+            // The prompt appears when a threshold is set and noResultSequences reaches it. The
+            // caller should read loadAnalysis after construction: false means the user declined
+            // and Close was already called.
+            if (loader.wellThreshold != 0 && !(analyzer.basicInformation.noResultSequences < loader.wellThreshold))
             {
                 DialogResult result = MessageBox.Show("The number of 'No result' sequences (" + analyzer.basicInformation.noResultSequences.ToString() + ") is over or equal the threshold! Do you still want to open the experiment?", "Warning", MessageBoxButtons.YesNo);
                 if (result == DialogResult.No)
@@ -93,7 +93,7 @@ namespace Transplant.GUI
             // Builds the analysis from the loader here, unlike the other constructor.
             this.analyzer = new SequenceAnalyzer(loader, sequenceFile);
             
-            if (!(loader.wellThreshold < analyzer.basicInformation.noResultSequences))
+            if (loader.wellThreshold != 0 && !(analyzer.basicInformation.noResultSequences < loader.wellThreshold))
             {
                 DialogResult result = MessageBox.Show("The number of 'No result' sequences (" + analyzer.basicInformation.noResultSequences.ToString() + ") is over or equal the threshold! Do you still want to open the experiment?", "Warning", MessageBoxButtons.YesNo);
                 if (result == DialogResult.No)
@@ -125,10 +125,8 @@ namespace Transplant.GUI
         public void addNewBasicsView(BasicsVisualizer content)
         {
             TreeNode node = treeView1.SelectedNode;
-            // The selection test is a substring match on the node text. Any selected node whose
-            // text contains "IMGT" passes, not only the "IMGT Set: " root nodes. A null selection
-            // is not handled here.
-            if (node.Text.Contains("IMGT"))
+            // Only a root node, an IMGT Set, passes. A null selection is not handled here.
+            if (node.Parent == null)
             {                
                 TreeNode analysisNode = new TreeNode("Analysis");                
                 // Index 0 is "Sequence Analysis Results". The double-click handler opens a
@@ -146,7 +144,7 @@ namespace Transplant.GUI
         public void addNewVDJView(VDJVisualizer content)
         {
             var node = treeView1.SelectedNode;
-            if (node.Text.Contains("IMGT"))
+            if (node.Parent == null)
             {
                 TreeNode analysisNode = new TreeNode("Analysis");
                 // Index 4 is "V(D)J Visualizer Results".
@@ -162,7 +160,7 @@ namespace Transplant.GUI
         public void addNewAnalysisNode(SequenceBasics content)
         {
             TreeNode node = treeView1.SelectedNode;
-            if (node.Text.Contains("IMGT"))
+            if (node.Parent == null)
             {
                 TreeNode analysisNode = new TreeNode("Analysis");
                 // Index 0 is "Sequence Analysis Results". A SequenceBasics tag here reopens
@@ -178,7 +176,7 @@ namespace Transplant.GUI
         public void addNewPrimerAnalysisNode(PrimerDetails content)
         {
             TreeNode node = treeView1.SelectedNode;
-            if (node.Text.Contains("IMGT"))
+            if (node.Parent == null)
             {
                 TreeNode analysisNode = new TreeNode("Analysis");
                 // Index 1 is "Primer Analysis Results". A PrimerDetails tag reopens through
@@ -195,7 +193,7 @@ namespace Transplant.GUI
         public void addNewPrimerVisualizerAnalysisNode(PrimerVisualizer content)
         {
             TreeNode node = treeView1.SelectedNode;
-            if (node.Text.Contains("IMGT"))
+            if (node.Parent == null)
             {
                 TreeNode analysisNode = new TreeNode("Analysis");
                 // Index 1 as well. Any Tag that is not a PrimerDetails is opened through
@@ -212,7 +210,7 @@ namespace Transplant.GUI
         public void addClonalityViewToTree(CloneDetail details)
         {
             TreeNode node = treeView1.SelectedNode;
-            if (node.Text.Contains("IMGT"))
+            if (node.Parent == null)
             {   
                 TreeNode analysisNode = new TreeNode("Analysis");
                 // Index 2 is "Clone Analysis Results".
@@ -228,7 +226,7 @@ namespace Transplant.GUI
         public void addDiversityToTree(DiversityDetails details)
         {
             TreeNode node = treeView1.SelectedNode;
-            if (node.Text.Contains("IMGT"))
+            if (node.Parent == null)
             {
                 TreeNode analysisNode = new TreeNode("Analysis");
                 // Index 3 is "Diversity Analysis Results".
@@ -317,6 +315,8 @@ namespace Transplant.GUI
             // Files must be added before Analyses, so that LastNode is the Analyses node.
             newNode.Nodes.Add(newDataNode);
             newNode.Nodes.Add(analysesNode);
+            // Each IMGT Set keeps its own analyzer, which New Analysis hands on.
+            newNode.Tag = analyzer;
 
             treeView1.Nodes.Add(newNode);
             
@@ -335,9 +335,15 @@ namespace Transplant.GUI
             
             DialogResult result = openFileDialog1.ShowDialog();
             if(result == DialogResult.OK) {
-                // Replaces the loader field. Later calls such as newButton_Click and fillData then
-                // use the new data set's patient ID and data information.
+                // Replaces the loader and analyzer fields with the new data set's, analysed as the
+                // constructor does; its patient ID is the archive's file name, and it keeps the
+                // receptor and data information of the window.
+                LoadIMGTFiles first = loader;
                 loader = new LoadIMGTFiles(openFileDialog1.FileName, true);
+                loader.patientID = checkFileName(openFileDialog1.FileName);
+                loader.dataInformation = first.dataInformation;
+                loader.receptorCell = first.receptorCell;
+                analyzer = new SequenceAnalyzer(loader, true);
                 var extractedFileNames = loader.extractCompressedFileIonic(loader.fileName);
                 string name = openFileDialog1.FileName;
 
@@ -661,16 +667,17 @@ namespace Transplant.GUI
             TreeNode node = treeView1.SelectedNode;
             // Needs a selected IMGT node because the add methods file their results relative to
             // SelectedNode.
-            if (node == null || !node.Text.Contains("IMGT"))
+            if (node == null || node.Parent != null)
             {
                 MessageBox.Show("Please select an IMGT Set from the treeview!", "Warning");
             }
             else
             {
                 // Replaces whatever occupies the right panel, including the designer-made
-                // analyzerSelection1, with a new selection control for the current loader.
+                // analyzerSelection1, with a new selection control for the selected set's analyzer.
                 splitContainer1.Panel2.Controls.Clear();
-                selectAnalyser = new AnalyzerSelection(analyzer, this,loader.patientID, loader.dataInformation);
+                SequenceAnalyzer setAnalyzer = (SequenceAnalyzer)node.Tag;
+                selectAnalyser = new AnalyzerSelection(setAnalyzer, this, setAnalyzer.loader.patientID, setAnalyzer.loader.dataInformation);
                 selectAnalyser.Dock = DockStyle.Fill;                
                 splitContainer1.Panel2.Controls.Add(selectAnalyser);
                 this.Invalidate();

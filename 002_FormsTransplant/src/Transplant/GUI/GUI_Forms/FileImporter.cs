@@ -31,11 +31,23 @@ namespace Transplant.GUI.GUI_Forms {
             if (paramWindow.paramSetter.GappedSequences) {
                 gapped = true;
             }
+            // The archive is read again when the gapped choice changed after it was chosen.
+            if ((gapped ? loader.gappedAAData : loader.ungappedAAData) == null) {
+                loader = new LoadIMGTFiles(loader.fileName, gapped);
+            }
             loader.patientID = check;
             loader.dataInformation = this.dataInformationTextBox.Text;
             loader.receptorCell = paramWindow.paramSetter.GeneTyp;
 
-            // The analysis window receives the loader before the threshold below is applied to it.
+            // A threshold of zero leaves the loader's own threshold untouched.
+            if (paramWindow.paramSetter.Threshold != 0) {
+                loader.wellThreshold = paramWindow.paramSetter.Threshold;
+            }
+            else {
+                this.wellThreshold = 0;
+            }
+
+            // The analysis window checks the loader's threshold when it is built.
             ProblemWindow tmp = new ProblemWindow(loader, gapped);
             this.dataTypInformation = this.dataInformationTextBox.Text;
             // Parenting to this dialog's owner keeps the analysis window in the owner's MDI area
@@ -50,14 +62,6 @@ namespace Transplant.GUI.GUI_Forms {
             }
             else {
                 tmp.Text = "IMEX Workbench " + counter;
-            }
-
-            // A threshold of zero leaves the loader's own threshold untouched.
-            if (paramWindow.paramSetter.Threshold != 0) {
-                loader.wellThreshold = paramWindow.paramSetter.Threshold;
-            }
-            else {
-                this.wellThreshold = 0;
             }
 
             counter++;
@@ -83,8 +87,8 @@ namespace Transplant.GUI.GUI_Forms {
                 // list.
                 this.checkIMGTListBox.Items.Clear();
                 // Each new selection replaces the loader. The gapped flag is taken from the
-                // parameter settings at this moment, so changing settings later does not affect
-                // this loader.
+                // parameter settings at this moment; Load Analysis reads the archive again when
+                // the flag changed since.
                 this.loader = new LoadIMGTFiles(openFileDialog1.FileName, gapped);
 
                 List<string> list = loader.extractCompressedFileIonic(loader.fileName);
