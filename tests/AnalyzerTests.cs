@@ -87,11 +87,20 @@ namespace Tests
 
         // Clone report files: results/<patient before the first dot>/<patient>-CDR3quantities.csv
         // and -Basics.csv. The sample has 5 classified sequences and 1 without result.
+        // A folder of the patient's name in the working directory does not stand for the report's.
         [Fact]
         public void WritesCloneReportFiles()
         {
             LoadIMGTFiles loader = Whole(Sample("report"));
-            new SequenceAnalyzer(loader, true, true, true);
+            Directory.CreateDirectory("report");
+            try
+            {
+                new SequenceAnalyzer(loader, true, true, true);
+            }
+            finally
+            {
+                Directory.Delete("report");
+            }
 
             string prefix = Output + "results/report/report.zip";
             Assert.Equal(new[] { "Sequence;Count;Percentage(#ofClones/totalNumberOfClones*100)", "CASSLGQAYEQYF;2;40", "CASSPDRGNTEAFF;1;20", "CASSQETQYF;1;20", "CSARDRTGNGYTF;1;20" },
@@ -198,6 +207,31 @@ namespace Tests
             string log = Path.Combine(Folder, "fit-log.txt");
             logger.WriteToFile(log);
             Assert.Equal("best: " + solutions[0] + Environment.NewLine, File.ReadAllText(log));
+        }
+
+        // A Problem read from a points file (x and y a line) is fitted like one from lists, and
+        // the fit makes its diversity folder even when the working directory holds that name.
+        [Fact]
+        public void EsCalculationFitsPointsReadFromAFile()
+        {
+            string points = Path.Combine(Folder, "points.txt");
+            Directory.CreateDirectory(Folder);
+            File.WriteAllLines(points, CurveX.Select((x, i) => x + "\t" + CurveY[i]));
+            var problem = new Problem(points);
+            var start = new Solution();
+            start.Evaluate(problem);
+            _ = Output;
+            Directory.CreateDirectory("points");
+            try
+            {
+                Solution best = new ESCalculation(problem, "points.txt").performEvolutionStrategy()[0];
+                Assert.True(best.quality < start.quality, best.ToString());
+            }
+            finally
+            {
+                Directory.Delete("points");
+            }
+            Assert.True(Directory.Exists(Output + "diversity/points"));
         }
 
         // Charts: a diversity plot drawn and saved to results/<name>.png; a histogram labels the

@@ -105,6 +105,20 @@ namespace Tests
             }
         }
 
+        [Fact]
+        public void Eight_archives_are_drawn_with_the_default_colours_repeating()
+        {
+            string[] archives = Enumerable.Range(1, 8).Select(i => TestArchive.Write("eight-" + i, new Seq())).ToArray();
+            using (MainWindow main = new MainWindow())
+            {
+                MultiClonalityComparer comparer = Open(main, archives);
+                Ui.Click(comparer, "analysisButton");
+                Chart chart = Tabs(comparer).TabPages[0].Controls.OfType<Chart>().Single();
+                Assert.Equal(8, chart.Series.Count);
+                Assert.Equal(chart.Series[0].Color, chart.Series[7].Color);
+            }
+        }
+
         [Theory]
         [InlineData(false, "CDR3", "Please add IMGT preprocessed files into listbox!")]
         [InlineData(true, "VJ", "The genelists are not downloaded now, please go to Settings > Update IMGT Gene Lists and ensure that you have a valid internet connection.")]

@@ -110,9 +110,9 @@ namespace Analyzer.Evolution_Strategy {
             // Keeps the text before the first dot, e.g. "sample.v1.txt" gives "sample".
             string cleanFileNameForFolder = filename.Split('.')[0].ToString();
 
-            if (!System.IO.Directory.Exists(cleanFileNameForFolder))
+            string newFolderName = System.IO.Path.Combine(new Utilities().path, "diversity", cleanFileNameForFolder);
+            if (!System.IO.Directory.Exists(newFolderName))
             {
-                string newFolderName = System.IO.Path.Combine(new Utilities().path, "diversity", cleanFileNameForFolder);
                 System.IO.Directory.CreateDirectory(newFolderName);
             }
 

@@ -43,6 +43,7 @@ namespace Analyzer.Evolution_Strategy
 
                     line = reader.ReadLine();
             }
+            N = X.Count;
         }
 
     }

@@ -1108,7 +1108,7 @@ namespace Analyzer.Graphical_Analyzer
                                                     Color.Tan};
 
             // Caller colours are used only when there is exactly one per file. Otherwise the
-            // seven-entry default list is used, which limits this path to seven files.
+            // seven-entry default list is used, repeating after the seventh file.
             if (colorSelected != null)
             {
                 if (filenames.Count == colorSelected.Count)
@@ -1123,7 +1123,7 @@ namespace Analyzer.Graphical_Analyzer
                 {
                     for (int i = 0; i < filenames.Count; i++)
                     {
-                        selectedColors[i] = colors[i];
+                        selectedColors[i] = colors[i % colors.Length];
                     }
                 }
             }

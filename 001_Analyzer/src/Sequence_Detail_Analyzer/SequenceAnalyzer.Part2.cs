@@ -1354,10 +1354,7 @@ namespace Analyzer.Sequence_Detail_Analyzer
             util.parseOutputPath();
             String path = this.loader.patientID.Split('.')[0].ToString();
             string subDir;
-            // The check runs against the bare name relative to the working directory, while the
-            // folder is created under the output path, so existence is judged at a different place
-            // than where the files go.
-            if (!Directory.Exists(@path))
+            if (!Directory.Exists(util.path + @"\results\" + path))
             {
                 subDir = System.IO.Path.Combine(util.path + @"\results\", path);
                 System.IO.Directory.CreateDirectory(subDir);
