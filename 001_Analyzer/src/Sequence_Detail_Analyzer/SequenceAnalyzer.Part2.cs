@@ -1353,10 +1353,9 @@ namespace Analyzer.Sequence_Detail_Analyzer
             Utilities util = new Utilities();
             util.parseOutputPath();
             String path = this.loader.patientID.Split('.')[0].ToString();
-            string subDir;
-            if (!Directory.Exists(util.path + @"\results\" + path))
+            string subDir = System.IO.Path.Combine(util.path + @"\results\", path);
+            if (!Directory.Exists(subDir))
             {
-                subDir = System.IO.Path.Combine(util.path + @"\results\", path);
                 System.IO.Directory.CreateDirectory(subDir);
             }
             string fileName1 = util.path + @"\results\" + path + @"\" + filename1 + ".csv";
