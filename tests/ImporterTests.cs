@@ -59,7 +59,7 @@ namespace Tests
         }
 
         // Merge: an entry name is read from every archive of the list, one table per archive, in
-        // list order, rows kept whole.
+        // list order, rows kept whole; a name the archives share is read once.
         [Fact]
         public void MergesArchivesWithSharedEntryNames()
         {
@@ -68,6 +68,8 @@ namespace Tests
 
             var loader = new LoadIMGTFiles(new List<string> { a, b }, true);
 
+            Assert.Single(loader.mySequenceDataMerger);
+            Assert.Single(loader.gappedDataMerger);
             List<MySequence> summaries = loader.mySequenceDataMerger[0].summaryData;
             Assert.Equal(new[] { "Functionality", "productive", "No result" }, summaries[0].data.Select(r => r[2]));
             Assert.Equal(new[] { "Functionality", "unproductive" }, summaries[1].data.Select(r => r[2]));

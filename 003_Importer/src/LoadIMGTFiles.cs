@@ -144,6 +144,8 @@ namespace Importer
             {
                 for (int j = 0; j < filesMultiple.ElementAt(i).Count; j++)
                 {
+                    // An entry name already read from every archive is not read again.
+                    if (listGappedAA.Concat(listUngappedAA).Concat(listSummary).Contains(filesMultiple.ElementAt(i).ElementAt(j))) continue;
                     // The checks are exclusive and the Summary check comes last. An entry name
                     // matching an earlier pattern is never also read as a summary.
                     if (filesMultiple.ElementAt(i).ElementAt(j).Contains("IMGT-gapped-nt") && gapped == true)
@@ -151,7 +153,7 @@ namespace Importer
                         listGappedAA.Add(filesMultiple.ElementAt(i).ElementAt(j));
                         // The name found in one archive is searched for in every archive of the
                         // collection, so each result holds one table per archive that has that
-                        // entry.
+                        // entry, and each name gives one result.
                         gappedDataMerger.Add(extractSummaryFileMerger(filesMultiple.ElementAt(i).ElementAt(j)));
                     }
                     else if (filesMultiple.ElementAt(i).ElementAt(j).Contains("Nt-sequences") && gapped == false)
