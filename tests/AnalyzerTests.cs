@@ -165,17 +165,21 @@ namespace Tests
         }
 
         // Diversity fit (EvolutionStrategy): the fitted candidate explains at least half of the
-        // points' spread around their mean.
+        // points' spread around their mean. The step size shrinks once few mutants beat their
+        // parent; every mutant inherits the offset y0, the first point's value.
         [Fact]
         public void EvolutionStrategyFitsDiversityCurve()
         {
             List<DataPoint> points = CurveX.Select((x, i) => new DataPoint(x, CurveY[i])).ToList();
 
-            SolutionCandidate best = new EvolutionStrategy(points).doOptimization();
+            var strategy = new EvolutionStrategy(points) { randomGenerantor = new Random(1) };
+            SolutionCandidate best = strategy.doOptimization();
 
             double mean = CurveY.Average();
             double spread = CurveY.Sum(y => (y - mean) * (y - mean));
             Assert.True(best.quality < spread / 2, "squared error " + best.quality + " of a spread of " + spread);
+            Assert.True(strategy.sigma < 0.5, "step size " + strategy.sigma);
+            Assert.Equal(CurveY[1], new EvolutionStrategy(points.Skip(1).ToList()).doOptimization().y0);
         }
 
         // Diversity fit (ESCalculation): mu solutions, best first, no worse than the starting
@@ -250,6 +254,39 @@ namespace Tests
 
                 views.histogramView(new[] { "V20-1", "V5-1" }, new[] { 60, 1 }, chart, "", "", "", "s", new[] { "sample" }, 100);
                 Assert.Equal(new[] { "V20-1:60", "" }, chart.Series["sample"].Points.Where(p => !p.IsEmpty).Select(p => p.Label));
+
+                // A bubble plot of a sample and a file compared with it.
+                views.bubbleView(new Dictionary<string, int> { { "V1 J1", 2 }, { "V2 J1", 1 } }, new List<double[]> { new double[] { 5, 1, 2 }, new double[] { 6, 1, 1 } }, 2, chart, "", "", "", new[] { "sample", "File 1:other" });
+                Assert.Equal(new[] { "sample:2", "File 1:other:2" }, chart.Series.Select(s => s.Name + ":" + s.Points.Count));
+
+                // Nine diversity curves without colours: the default colours repeat.
+                var nine = Enumerable.Range(0, 9).ToList();
+                views.diversityPlotMultiple(nine.Select(i => new List<double> { 0, 100 }).ToList(), nine.Select(i => new List<double> { 0, 50 + i }).ToList(), chart, "", "", "", nine.Select(i => "curve" + i).ToList(), new List<Color>());
+                Assert.Equal(chart.Series[0].Color, chart.Series[8].Color);
+
+                // An automatic diversity fit chart is saved to results/<name>.png.
+                views.diversityPointChart(new List<DataPoint> { new DataPoint(0, 0), new DataPoint(100, 80) }, chart, new List<double> { 0, 80 }, new List<double> { 0, 100 }, "", "", "", "fit-auto", 90, new List<Color>(), true);
+                Assert.True(new FileInfo(output + "results/fit-auto.png").Length > 0);
+            }
+        }
+
+        // Each chart drawn again on the same chart replaces its area and series.
+        [Fact]
+        public void ChartsRedrawOnTheSameChart()
+        {
+            _ = Output;
+            var views = new GraphicalViews();
+            using (var chart = new Chart { Size = new Size(400, 300) })
+            {
+                for (int i = 0; i < 2; i++)
+                    views.heapMap(new List<System.Windows.Media.Media3D.Point3D> { new System.Windows.Media.Media3D.Point3D(1, 1, 2) }, chart, new Dictionary<string, int> { { "V1 J1", 2 } });
+                Assert.Equal("Area:1", string.Join(",", chart.ChartAreas.Select(a => a.Name + ":" + chart.Series.Single().Points.Count)));
+                for (int i = 0; i < 2; i++)
+                    views.scatterCDRView(new Dictionary<string, List<double>> { { "CASSA", new List<double> { 1, 2 } } }, new List<List<double>> { new List<double> { 1 } }, null, chart, "x", "y", "", new[] { "s" });
+                Assert.Equal("CDR:1", chart.Series.Single().Name + ":" + chart.Series.Single().Points.Count);
+                for (int i = 0; i < 2; i++)
+                    views.pieChartSequenceView("shares", new[] { "a", "b" }, new[] { 60.0, 40 }, chart, "Pie");
+                Assert.Equal("Data:2", chart.Series.Single().Name + ":" + chart.Series.Single().Points.Count);
             }
         }
 
@@ -272,9 +309,10 @@ namespace Tests
                 grid.Columns.Add("gene", "Gene");
                 grid.Columns.Add("count", "Count");
                 grid.Rows.Add("V20-1", 3);
-                new Exporter().exportCSVDataGridView(Path.Combine(Folder, "grid.txt"), grid);
+                Directory.CreateDirectory(Path.Combine(Folder, "run.1"));
+                new Exporter().exportCSVDataGridView(Path.Combine(Folder, "run.1", "grid.txt"), grid);
             }
-            Assert.Equal(new[] { "GENE;COUNT;", "V20-1;3;" }, File.ReadAllLines(Path.Combine(Folder, "grid.csv")));
+            Assert.Equal(new[] { "GENE;COUNT;", "V20-1;3;" }, File.ReadAllLines(Path.Combine(Folder, "run.1", "grid.csv")));
         }
 
         // Counter merge: the percentages of the merged SequenceBasics add up.
@@ -327,6 +365,40 @@ namespace Tests
             MySequenceData table = clonotype.StartsWith("CDR") ? loader.gappedAAData : loader.mySequenceData;
 
             Assert.Equal(expected, Keys(new SequenceAnalyzer().createDiversityClones(table, true, clonotype, "all")));
+        }
+
+        // A row whose number cell holds header text counts its own CDR key once, with the number of
+        // the row five below; that row counts on its own turn, under its own functionality.
+        [Fact]
+        public void ARowWithoutItsNumberCountsItsOwnClone()
+        {
+            var rows = new List<string[]> { new[] { "Sequence number", "Sequence ID", "Functionality", "V", "CDR3-IMGT", "CDR1-IMGT", "CDR2-IMGT" } };
+            rows.Add(new[] { "Sequence number", "s1", "productive", "", "CASSA", "", "" });
+            rows.AddRange(Enumerable.Range(2, 4).Select(n => new[] { n.ToString(), "s" + n, "productive", "", "CASSB", "", "" }));
+            rows.Add(new[] { "6", "s6", "unproductive", "", "CASSC", "", "" });
+            var table = new MySequenceData(new List<MySequence> { new MySequence(rows) });
+
+            var analyzer = new SequenceAnalyzer();
+            Assert.Equal("CASSA:1, CASSB:4, CASSC:1", Keys(analyzer.extractAllCDRSequences(table, "CDR3")));
+            Assert.Equal("CASSA:1, CASSB:4", Keys(analyzer.extractFunctionalitySequences(table, "CDR3", "productive", "productive (see comment)")));
+            Assert.Equal(new[] { 6 }, analyzer.extractAllCDRSequences(table, "CDR3").Single()["CASSA"].seqIdentifierClones);
+        }
+
+        // Gene usage and combinations of rows too short for their columns: a 9-cell row reads V, J
+        // and D at 3 to 5, a long row at 3, 9 and 13; shorter rows give no genes.
+        [Fact]
+        public void RowsTooShortForTheirColumnsGiveNoGenes()
+        {
+            var rows = new List<string[]> { new string[30] };
+            rows.Add(new[] { "1", "s1", "productive", "Homsap TRBV20-1*01 F", "Homsap TRBJ2-1*01 F", "Homsap TRBD1*01 F", "13", "", "aaa" });
+            rows.Add(new[] { "2", "s2", "productive", "Homsap TRBV5-1*01 F", "Homsap TRBJ1-1*01 F" });
+            rows.Add(new[] { "3", "s3", "productive", "Homsap TRBV5-1*01 F", "", "", "", "", "", "Homsap TRBJ1-1*01 F", "" });
+            rows.Add(new[] { "4", "s4", "productive", "Homsap TRBV5-1*01 F", "", "", "", "", "", "Homsap TRBJ1-1*01 F", "", "", "" });
+            var table = new MySequenceData(new List<MySequence> { new MySequence(rows) });
+
+            Assert.Equal(new[] { "V20-1 J2-1" }, new GenAllelInfo(table, "productive", "gen", "VJ").vdjCombinationInformation.Keys);
+            Assert.Equal(new[] { "V20-1" }, new GenAllelInfo(table, "productive", "gen").vdjGeneAllelInformation.Single()[0].vGeneInformation.Keys);
+            Assert.Equal(new[] { "V20-1" }, new GenAllelInfo(table, "", "gen").vdjGeneAllelInformation.Single()[0].vGeneInformation.Keys);
         }
 
         // Combination keys: V, D and J in that order whatever the pairing; gene or allele level.

@@ -29,19 +29,21 @@ namespace Analyzer.Evolution_Strategy
             X = new List<double>();
             Y = new List<double>();
 
-            StreamReader reader = new StreamReader(fileName);
-            String line = reader.ReadLine();
-
-            while (line != null)
+            using (StreamReader reader = new StreamReader(fileName))
             {
-                // Each line needs x then y as its first two fields, split by a single space, tab
-                // or semicolon. Repeated separators give empty fields that Double.Parse rejects.
-                string[] splitted = line.Split(separators, StringSplitOptions.None);
+                String line = reader.ReadLine();
 
-                X.Add(Double.Parse(splitted[0]));
-                Y.Add(Double.Parse(splitted[1]));
+                while (line != null)
+                {
+                    // Each line needs x then y as its first two fields, split by a single space, tab
+                    // or semicolon. Repeated separators give empty fields that Double.Parse rejects.
+                    string[] splitted = line.Split(separators, StringSplitOptions.None);
 
-                    line = reader.ReadLine();
+                    X.Add(Double.Parse(splitted[0]));
+                    Y.Add(Double.Parse(splitted[1]));
+
+                        line = reader.ReadLine();
+                }
             }
             N = X.Count;
         }

@@ -42,9 +42,9 @@ namespace Analyzer.Graphical_Analyzer{
 
 
         public void exportCSVDataGridView(string savePath, DataGridView table1){
-            // Everything from the first dot on is dropped and ".csv" appended, e.g. "run.1.txt"
-            // becomes "run.csv".
-            savePath = savePath.Split('.')[0];
+            // Everything from the file name's first dot on is dropped and ".csv" appended, e.g.
+            // "run.1.txt" becomes "run.csv"; dots in folder names stay.
+            savePath = Path.Combine(Path.GetDirectoryName(savePath), Path.GetFileName(savePath).Split('.')[0]);
 
             int iColCount=0;
             //write to csv file

@@ -100,6 +100,7 @@ namespace Analyzer.Graphical_Analyzer
                     SolidBrush rectBrush = new SolidBrush(drawColor);
                     Rectangle rect = new Rectangle(xPos, yPos, (int)stepWidth, (int)stepHeigth);
                     drawHereGraphic.FillRectangle(rectBrush, rect);
+                    rectBrush.Dispose();
                     
                     // draw label yaxis
                     if (yLabel == x)
@@ -134,6 +135,10 @@ namespace Analyzer.Graphical_Analyzer
                     }
                 }
             }
+            drawHereGraphic.Dispose();
+            font.Dispose();
+            fontBrush.Dispose();
+            xLableFormat.Dispose();
             return drawHere;
         }
         /// <summary>
@@ -166,10 +171,11 @@ namespace Analyzer.Graphical_Analyzer
         /// </summary>
         public void heapMap(List<System.Windows.Media.Media3D.Point3D> points, Chart sequenceChart, Dictionary<string, int> geneLabels)
         {
-            // Only the titles are cleared here. Calling this on a chart that already has an area
-            // named "Area" makes the ChartAreas.Add below throw, because area names must be
-            // unique.
+            // Titles, areas and series of an earlier call are cleared, so the area name "Area"
+            // stays unique.
             sequenceChart.Titles.Clear();
+            sequenceChart.ChartAreas.Clear();
+            sequenceChart.Series.Clear();
             //define plot
             var min = points.Min(x => x.Z);
             var max = points.Max(x => x.Z);
@@ -258,15 +264,13 @@ namespace Analyzer.Graphical_Analyzer
             sequenceChart.Legends.Clear();
             sequenceChart.Series.Clear();
 
-            // The full chart setup in the first branch runs only when mergedata has a single
-            // entry. With several entries, only series whose name does not contain "File 0" are
-            // added, and no title, area or axis titles are created by this loop.
+            // The full chart setup in the first branch runs on the first pass, for the first
+            // entry. Later entries only add series, for names that do not contain "File 0".
             for (int i = 0; i < mergedata.Length; i++)
             {
 
-                // Series.Count is 0 only on the first pass, and the second condition pins this
-                // branch to the single-file case.
-                if (sequenceChart.Series.Count == 0 && mergedata.Length == 1)
+                // Series.Count is 0 only on the first pass.
+                if (sequenceChart.Series.Count == 0)
                 {
                     // clear titles
                     sequenceChart.Titles.Clear();
@@ -502,12 +506,12 @@ namespace Analyzer.Graphical_Analyzer
 
                 Color selectedColor;                
                 // With no caller colours, series take their colour in turn from this fixed list of
-                // eight. More than eight series then run past the end of the array. A non-empty
-                // colors list must have at least one entry per series.
+                // eight, repeating after the eighth. A non-empty colors list must have at least
+                // one entry per series.
                 if (colors.Count == 0)
                 {
                     KnownColor[] names = { KnownColor.Red, KnownColor.Blue, KnownColor.Green, KnownColor.DarkGray, KnownColor.Black, KnownColor.GreenYellow, KnownColor.DarkViolet, KnownColor.Pink };
-                    selectedColor = Color.FromKnownColor(names.ElementAt(i));
+                    selectedColor = Color.FromKnownColor(names.ElementAt(i % names.Length));
                 }
                 else
                 {
@@ -588,8 +592,8 @@ namespace Analyzer.Graphical_Analyzer
             if(automatic)
             {
                 // In automatic mode the passed chart is replaced by a new 800x950 chart that is
-                // never added to a form. The caller's chart stays untouched, and the result is
-                // lost when the method returns.
+                // never added to a form; it is saved to results/<filename>.png at the end. The
+                // caller's chart stays untouched.
                 chartES = new System.Windows.Forms.DataVisualization.Charting.Chart();
                 chartES.Size = new System.Drawing.Size(800, 950);
             }
@@ -679,6 +683,8 @@ namespace Analyzer.Graphical_Analyzer
 
             chartES.Series["a value of div_model(n)"].Legend = "L3";
             chartES.Series["a value of div_model(n)"].IsVisibleInLegend = true;
+            if (automatic)
+                chartES.SaveImage(util.path + "\\results\\" + filename + ".png", ChartImageFormat.Png);
         }
         /// <summary>
         /// adds the line of the fitted exponential function
@@ -798,11 +804,10 @@ namespace Analyzer.Graphical_Analyzer
                 exactMatchVariableInterests.Add(exactMatchSequences.ElementAt(i).Value.ElementAt(1));
             }
 
-            // Series are not cleared here. A second call therefore fails in seriesBuilder, because
-            // a series named "CDR" already exists.
             chart.Titles.Clear();
             chart.ChartAreas.Clear();
             chart.Legends.Clear();
+            chart.Series.Clear();
 
             chart.Titles.Add(new Title("CDR3 Scatter Plot",
                 Docking.Top, new System.Drawing.Font("Verdana", 13), Color.Black));
@@ -942,13 +947,13 @@ namespace Analyzer.Graphical_Analyzer
         }
         #endregion
 
+        private static readonly Random random = new Random();
+
         /// <summary>
-        /// Each call creates a new time-seeded Random. Calls within the same clock tick can
-        /// therefore return the same colour.
+        /// Draws from one Random shared by all calls, so calls in quick succession differ.
         /// </summary>
         public System.Drawing.Color getRandomColor()
         {
-            Random random = new Random();
             return Color.FromArgb(random.Next(256),random.Next(256),random.Next(256));        
         }
 
@@ -1550,9 +1555,8 @@ namespace Analyzer.Graphical_Analyzer
         public void pieChartSequenceView(string tit, string[] types, double[] values, Chart sequenceChart, string chartType, bool saveIt = false)
         {
             sequenceChart.Titles.Clear();
-            // Series are not cleared here. A second call on the same chart throws when it adds
-            // another series named "Data".
             sequenceChart.ChartAreas.Clear();
+            sequenceChart.Series.Clear();
 
             Title pieTitle = new Title(tit,
                 Docking.Top, new System.Drawing.Font("Verdana", 13), Color.Black);

@@ -75,8 +75,8 @@ namespace Analyzer.Sequence_Detail_Analyzer
             firstSolutionGuess.kSlow = 0.3;
             firstSolutionGuess.kFast = 1;
 
-            // Seeds y0 from the first point's X value, not its Y value.
-            firstSolutionGuess.y0 = points[0].XValue;
+            // Seeds y0 from the first point's Y value.
+            firstSolutionGuess.y0 = points[0].YValues[0];
 
             firstSolutionGuess.evaluate(points);
             firstSolutionGuess.percentage = 0.4;
@@ -99,9 +99,8 @@ namespace Analyzer.Sequence_Detail_Analyzer
                 //first add the parents (the actual "plus" strategy), this way we ensure that we won't get diverging results
                 candidatesFather.AddRange(parents);
                 int countChildrean = 0;
-                // Next's upper bound is exclusive, so the last parent is never picked; with mu =
-                // 20 the index is 0..18.
-                int raceParentToMutate = randomGenerantor.Next(0, parents.Count - 1);
+                // Next's upper bound is exclusive, so with mu = 20 the index is 0..19.
+                int raceParentToMutate = randomGenerantor.Next(0, parents.Count);
 
                 for (int i = 0; i < lambda; i++)
                 {
@@ -110,8 +109,8 @@ namespace Analyzer.Sequence_Detail_Analyzer
                     candidatesFather.Add(mutant);
 
                     // Quality is an error, lower is better, so this counts mutants that came out
-                    // worse than their parent.
-                    if (mutant.quality > parents[raceParentToMutate].quality)
+                    // better than their parent.
+                    if (mutant.quality < parents[raceParentToMutate].quality)
                         countChildrean++;
                 }
 
@@ -136,7 +135,8 @@ namespace Analyzer.Sequence_Detail_Analyzer
                     iterationsWithoutImprovement++;
                 }
 
-                // One-fifth rule threshold: with lambda = 100 the cut-off is 20 counted mutants.
+                // One-fifth rule: with lambda = 100, fewer than 20 successful mutants shrink the
+                // step size, more grow it.
                 if (countChildrean < lambda / 5.0)
                 {
                     // 0.9 and 1.1111111111111112 (1/0.9) are reciprocal, so one shrink and one
@@ -261,12 +261,13 @@ namespace Analyzer.Sequence_Detail_Analyzer
 
         /// <summary>
         /// Only c, k and d get new step sizes; all other sigmas keep the value passed to the
-        /// constructor.
+        /// constructor. c, y0, kSlow and kFast are inherited from the parent unchanged.
         /// </summary>
         private SolutionCandidate mutateWithAdaption(SolutionCandidate parent, double sigma, System.Random random)
         {
             //create a new solution_candidate
-            SolutionCandidate mutant = new SolutionCandidate(sigma);
+            SolutionCandidate mutant = new SolutionCandidate(parent, sigma);
+            mutant.c = parent.c;
             mutateExponentialSigma(mutant, sigma, random);
             //the current solution_candidate will be modified with:
             //parent.sigma_A variance via Gaussian distributed randomness

@@ -218,13 +218,14 @@ namespace Analyzer.Sequence_Detail_Analyzer
             string jAlleles = "";
             string dAlleles = "";
 
-            if (sequences.data.ElementAt(j).Length > 4 && sequences.data.ElementAt(j).Length < 10) // neccessary if no functionality is given
+            // Rows too short for the columns of their layout give no genes.
+            if (sequences.data.ElementAt(j).Length > 5 && sequences.data.ElementAt(j).Length < 10) // neccessary if no functionality is given
             {
                 vAlleles = sequences.data.ElementAt(j)[3];
                 jAlleles = sequences.data.ElementAt(j)[4];
                 dAlleles = sequences.data.ElementAt(j)[5];
             }
-            else if (sequences.data.ElementAt(j).Length > 10)
+            else if (sequences.data.ElementAt(j).Length > 13)
             {
                 vAlleles = sequences.data.ElementAt(j)[3];
                 jAlleles = sequences.data.ElementAt(j)[9];
@@ -294,15 +295,15 @@ namespace Analyzer.Sequence_Detail_Analyzer
             string vAlleles = "";
             string jAlleles = "";
             string dAlleles = "";
-            // Exactly 9 cells read columns 3 to 5; any other count reads 3, 9 and 13, which throws
-            // if the row has 13 or fewer cells.
+            // Exactly 9 cells read columns 3 to 5; more than 13 cells read 3, 9 and 13; any other
+            // row gives no genes.
             if (sequences.data.ElementAt(j).Length == 9)
             {
                 vAlleles = sequences.data.ElementAt(j)[3];
                 jAlleles = sequences.data.ElementAt(j)[4];
                 dAlleles = sequences.data.ElementAt(j)[5];
             }
-            else
+            else if (sequences.data.ElementAt(j).Length > 13)
             {
                 vAlleles = sequences.data.ElementAt(j)[3];
                 jAlleles = sequences.data.ElementAt(j)[9];

@@ -757,7 +757,7 @@ namespace Analyzer.Sequence_Detail_Analyzer
                 {
                     MySequence booger = sequenceInformation.summaryData.ElementAt(i);
                     // Long rows are keyed by column 28, the same column
-                    // extractFunctionalitySummary reads as the sequence; rows of 5 to 9 cells use
+                    // extractFunctionalitySummary reads as the sequence; rows of 5 to 10 cells use
                     // column 8.
                     if (booger.data.ElementAt(j).Length > 10)
                     {
@@ -784,7 +784,7 @@ namespace Analyzer.Sequence_Detail_Analyzer
                             counterProducts++;
                         }
                     }
-                    else if (booger.data.ElementAt(j).Length > 4 && booger.data.ElementAt(j).Length < 10)
+                    else if (booger.data.ElementAt(j).Length > 4 && booger.data.ElementAt(j).Length < 11)
                     {
 
                         if (booger.data.ElementAt(j)[2] == functionality || booger.data.ElementAt(j)[2] == functionalityComment)
@@ -1193,10 +1193,10 @@ namespace Analyzer.Sequence_Detail_Analyzer
                                     {
                                         // Rows whose identifier cell holds "Sequence" are taken to
                                         // lack their own identifier, so the row five further down
-                                        // supplies both identifier and CDR key; this throws if
-                                        // fewer than five rows follow.
+                                        // supplies the identifier of this row's CDR key; this
+                                        // throws if fewer than five rows follow.
                                         numbers.Add(Convert.ToInt32(tmpData.data.ElementAt(k + 5)[0]));
-                                        cloneDictionary.Add(tmpData.data.ElementAt(k + 5)[cdrGene[1]], new CloneList(1, numbers));
+                                        cloneDictionary.Add(tmpData.data.ElementAt(k)[cdrGene[1]], new CloneList(1, numbers));
                                     }
 
 
@@ -1271,10 +1271,10 @@ namespace Analyzer.Sequence_Detail_Analyzer
                                     else // Problem with some imgt summary files due to left out identifier numbers 
                                     {
                                         // Same five-row look-ahead as the functionality variant:
-                                        // identifier and key come from row k + 5, and the index
-                                        // must stay within the row list.
+                                        // the identifier comes from row k + 5, the key from this
+                                        // row, and the index must stay within the row list.
                                         numbers.Add(Convert.ToInt32(tmpData.data.ElementAt(k + 5)[0]));
-                                        cloneDictionary.Add(tmpData.data.ElementAt(k + 5)[cdrGene[1]], new CloneList(1, numbers));
+                                        cloneDictionary.Add(tmpData.data.ElementAt(k)[cdrGene[1]], new CloneList(1, numbers));
                                     }
                                 }
                             }

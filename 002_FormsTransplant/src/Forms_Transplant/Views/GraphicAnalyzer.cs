@@ -139,8 +139,6 @@ namespace Forms_Transplant.Views {
         /// histogramViewDouble in the chosen colour.
         /// </summary>
         private void draw() {
-            // pieChartSequenceView adds its series without clearing the chart's series first.
-            basicsChart.Series.Clear();
             if (content.chartType == "Pie" || content.chartType == "Doughnut") {
                 viewer.pieChartSequenceView(content.title, content.types, content.values, basicsChart, content.chartType);
             } else {
