@@ -108,6 +108,10 @@ namespace Tests
                 main.Show();
                 FileImporter importer = new FileImporter();
                 importer.Show(main);
+                Ui.AnswerMessageBox(DialogResult.OK);
+                Ui.Click(importer, "loadAnalysisButton");
+                Assert.Equal("Please choose an IMGT archive first!", Ui.Messages.Last());
+                Assert.Empty(main.MdiChildren.OfType<ProblemWindow>());
                 Ui.AnswerFileDialog(Ui.Field<OpenFileDialog>(importer, "openFileDialog1"), archive);
                 Ui.Click(importer, "pathSetButton");
                 CheckedListBox entries = Ui.Field<CheckedListBox>(importer, "checkIMGTListBox");

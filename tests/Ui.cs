@@ -101,6 +101,9 @@ namespace Tests
         /// </summary>
         public static void AnswerFileDialog(FileDialog dialog, string path)
         {
+            // Mono's dialog otherwise opens in the folder it last showed, which an earlier test
+            // run may have removed.
+            dialog.InitialDirectory = TestArchive.Folder;
             WhenShown(() => Field<Form>(dialog, "form") != null && Field<Form>(dialog, "form").Visible, () =>
             {
                 Field<ComboBox>(dialog, "fileNameComboBox").Text = path;

@@ -1056,11 +1056,13 @@ namespace Forms_Transplant.GUI_Forms
 
         private void rmv_click(object sender, EventArgs e)
         {
+            if (tabControl1.SelectedTab == null) return;
             tabControl1.TabPages.Remove(tabControl1.SelectedTab);
         }
 
         private void rename_click(object sender, EventArgs e)
         {
+            if (tabControl1.SelectedTab == null) return;
             RenameWindow rename = new RenameWindow();
             DialogResult window = rename.ShowDialog();
 

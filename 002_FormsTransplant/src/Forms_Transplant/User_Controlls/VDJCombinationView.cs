@@ -347,9 +347,18 @@ namespace Forms_Transplant.User_Controlls
                         combination = xAxisComboBox.SelectedItem.ToString();
                         if (cutOfHistoTextBox.Text != "")
                         {
-                            // The KeyPress filter admits only digits, so the text is a
-                            // non-negative number unless it was pasted.
-                            cutOfHisto = Convert.ToInt32(cutOfHistoTextBox.Text);
+                            // The KeyPress filter admits only digits, but pasted text or a number
+                            // too long for an int keeps the last cutoff, which the box shows again.
+                            int cutOf;
+                            if (int.TryParse(cutOfHistoTextBox.Text, out cutOf))
+                            {
+                                cutOfHisto = cutOf;
+                            }
+                            else
+                            {
+                                MessageBox.Show("The cutoff must be a whole number!", "Warning");
+                                cutOfHistoTextBox.Text = cutOfHisto.ToString();
+                            }
                         }
                         else
                         {
@@ -695,19 +704,20 @@ namespace Forms_Transplant.User_Controlls
                     {
                         addedGenMapper.Add(elements[0], counterX);
                         yAxisLabels.Add(elements[0]);
-                        xAxisLabels.Add(elements[1]);
-                        dataPoint = new Point3D(counterY, addedGenMapper[elements[1]], combinations.ElementAt(i).Value);
+                        dataPoint = new Point3D(addedGenMapper[elements[1]], counterX, combinations.ElementAt(i).Value);
                         counterX += 1;
                     }
                     else if (addedGenMapper.ContainsKey(elements[0]) && !addedGenMapper.ContainsKey(elements[1]))
                     {
                         addedGenMapper.Add(elements[1], counterY);
-                        dataPoint = new Point3D(addedGenMapper[elements[0]], counterX, combinations.ElementAt(i).Value);
+                        xAxisLabels.Add(elements[1]);
+                        dataPoint = new Point3D(counterY, addedGenMapper[elements[0]], combinations.ElementAt(i).Value);
                         counterY++;
                     }
                     else
                     {
-                        dataPoint = new Point3D(addedGenMapper[elements[0]], addedGenMapper[elements[1]],
+                        // Every point, like a new pair, has the second part on X and the first on Y.
+                        dataPoint = new Point3D(addedGenMapper[elements[1]], addedGenMapper[elements[0]],
                             combinations.ElementAt(i).Value);
                     }
 
@@ -1327,10 +1337,16 @@ namespace Forms_Transplant.User_Controlls
         }
 
     /// <summary>
-    /// The table shows the data of the last run or the pinned content, not the current selections.
+    /// The table shows the data of the last run or the pinned content, not the current selections;
+    /// it needs a histogram of either.
     /// </summary>
     private void tableButton_Click(object sender, EventArgs e)
     {
+        if (content == null || content.combinationsNew == null)
+        {
+            MessageBox.Show("Please run a histogram analysis first!", "Warning");
+            return;
+        }
         TableView tableView = new TableView(content.combinationsNew, content.combination, content.tableTotalSequences);
         tableView.Show(this);
     }
@@ -1407,8 +1423,8 @@ namespace Forms_Transplant.User_Controlls
     }
 
     /// <summary>
-    /// Any extension the user typed is replaced with .png. Only vdjChart is saved, not the heat map
-    /// image or the 3D view.
+    /// Any extension the user typed is replaced with .png. A shown heat map saves its image,
+    /// otherwise vdjChart is saved; the 3D view is not.
     /// </summary>
     private void downloadButton_Click(object sender, EventArgs e)
     {
@@ -1420,7 +1436,10 @@ namespace Forms_Transplant.User_Controlls
         {
             string selected = Path.Combine(Path.GetDirectoryName(saveFileDialog1.FileName), Path.GetFileNameWithoutExtension(saveFileDialog1.FileName));
 
-            vdjChart.SaveImage(selected + ".png", System.Drawing.Imaging.ImageFormat.Png);
+            if (pictureBox1.Visible)
+                pictureBox1.Image.Save(selected + ".png", System.Drawing.Imaging.ImageFormat.Png);
+            else
+                vdjChart.SaveImage(selected + ".png", System.Drawing.Imaging.ImageFormat.Png);
         }
     }
 

@@ -250,6 +250,7 @@ namespace Transplant.GUI
                 // This renames the window caption, not a tree node.
                 this.Text = rename.newname;
             }
+            rename.Dispose();
             this.Invalidate();
         }
 
@@ -674,8 +675,11 @@ namespace Transplant.GUI
             else
             {
                 // Replaces whatever occupies the right panel, including the designer-made
-                // analyzerSelection1, with a new selection control for the selected set's analyzer.
+                // analyzerSelection1, with a new selection control for the selected set's analyzer;
+                // the controls it replaces are disposed.
+                Control[] replaced = splitContainer1.Panel2.Controls.Cast<Control>().ToArray();
                 splitContainer1.Panel2.Controls.Clear();
+                foreach (Control control in replaced) control.Dispose();
                 SequenceAnalyzer setAnalyzer = (SequenceAnalyzer)node.Tag;
                 selectAnalyser = new AnalyzerSelection(setAnalyzer, this, setAnalyzer.loader.patientID, setAnalyzer.loader.dataInformation);
                 selectAnalyser.Dock = DockStyle.Fill;                
@@ -707,6 +711,7 @@ namespace Transplant.GUI
                         treeView1.SelectedNode.Text = rename.newname;
                         this.Invalidate();
                     }
+                    rename.Dispose();
                 }
             }
         }

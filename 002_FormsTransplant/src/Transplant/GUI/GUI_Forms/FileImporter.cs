@@ -23,6 +23,10 @@ namespace Transplant.GUI.GUI_Forms {
         }
         
         private void loadAnalysisButton_Click(object sender, EventArgs e) {
+            if (loader == null) {
+                MessageBox.Show("Please choose an IMGT archive first!", "Warning");
+                return;
+            }
             this.Cursor = Cursors.WaitCursor;
 
             string[] str = pathTextBox.Text.Split('\\', '/');
