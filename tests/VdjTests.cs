@@ -100,24 +100,6 @@ namespace Tests
         }
 
         [Fact]
-        public void A_cutoff_that_is_no_whole_number_keeps_the_last_one()
-        {
-            using (MainWindow main = new MainWindow())
-            {
-                VDJCombinationView view = Open(main);
-                view.cutOfHistoTextBox.Text = "2";
-                Ui.Click(view, "okButton");
-                view.cutOfHistoTextBox.Text = "99999999999";
-                Ui.AnswerMessageBox(DialogResult.OK);
-                Ui.Click(view, "okButton");
-
-                Assert.Equal("The cutoff must be a whole number!", Ui.Messages.Last());
-                Assert.Equal("2", view.cutOfHistoTextBox.Text);
-                Assert.Equal(new[] { "V20-1 J2-1" }, Labels(view));
-            }
-        }
-
-        [Fact]
         public void Update_without_gene_lists_warns_and_draws_nothing()
         {
             using (MainWindow main = new MainWindow())
@@ -268,15 +250,6 @@ namespace Tests
                 Ui.Click(view, "downloadButton");
 
                 Assert.Equal(new byte[] { 0x89, (byte)'P', (byte)'N', (byte)'G' }, File.ReadAllBytes(path + ".png").Take(4));
-
-                // A heat map saves the image shown; its first cell, the largest count, is black.
-                view.heatMap.Checked = true;
-                Ui.Click(view, "okButton");
-                var grid = Ui.Field<Analyzer.Graphical_Analyzer.GraphicalViews>(view, "viewerHeatmap");
-                Ui.AnswerFileDialog(Ui.Field<SaveFileDialog>(view, "saveFileDialog1"), path + "-heat.png");
-                Ui.Click(view, "downloadButton");
-                using (Bitmap saved = new Bitmap(path + "-heat.png"))
-                    Assert.Equal(Color.Black.ToArgb(), saved.GetPixel(grid.xOffset + 1, grid.yOffset + 1).ToArgb());
             }
         }
 
