@@ -280,7 +280,8 @@ namespace Tests
             {
                 for (int i = 0; i < 2; i++)
                     views.heapMap(new List<System.Windows.Media.Media3D.Point3D> { new System.Windows.Media.Media3D.Point3D(1, 1, 2) }, chart, new Dictionary<string, int> { { "V1 J1", 2 } });
-                Assert.Equal("Area:1", string.Join(",", chart.ChartAreas.Select(a => a.Name + ":" + chart.Series.Single().Points.Count)));
+                Assert.Equal("Area", chart.ChartAreas.Single().Name);
+                Assert.Single(chart.Series.Single().Points);
                 for (int i = 0; i < 2; i++)
                     views.scatterCDRView(new Dictionary<string, List<double>> { { "CASSA", new List<double> { 1, 2 } } }, new List<List<double>> { new List<double> { 1 } }, null, chart, "x", "y", "", new[] { "s" });
                 Assert.Equal("CDR:1", chart.Series.Single().Name + ":" + chart.Series.Single().Points.Count);

@@ -71,7 +71,7 @@ namespace Tests
                 Series again = Drawn(reopened);
                 Assert.Equal(SeriesChartType.Pie, again.ChartType);
                 AssertPoints(again, new[] { "productive", "unproductive", "unknown" }, new[] { 60.0, 20, 20 });
-                Assert.Equal("Functionality", Ui.Field<string>(Ui.Field<System.Collections.Generic.List<Title>>(Ui.Field<Chart>(reopened, "basicsChart").Titles, "list").Single(), "text"));
+                Assert.Equal("Functionality", Ui.Title(Ui.Field<Chart>(reopened, "basicsChart")));
                 Assert.Equal("tube B shares", reopened.commentTextbox.Text);
                 Assert.Equal(new[] { "productive", "unproductive", "unknown" }, reopened.functionalityListBox.SelectedItems.Cast<string>());
             }

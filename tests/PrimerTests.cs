@@ -34,11 +34,6 @@ namespace Tests
             return Ui.Field<ListView>(view, "primerListView").Items.Cast<ListViewItem>().Select(row => string.Join("\t", row.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(cell => cell.Text))).ToArray();
         }
 
-        private static string Title(Chart chart)
-        {
-            return Ui.Field<string>(Ui.Field<System.Collections.Generic.List<Title>>(chart.Titles, "list").Single(), "text");
-        }
-
         [Fact]
         public void Primer_shares_chart_and_both_pins_reopen()
         {
@@ -74,7 +69,7 @@ namespace Tests
                 Ui.AnswerColorDialog(Ui.Field<ColorDialog>(chartView, "colorDialog1"), Color.Crimson);
                 chartView.colorButton.PerformClick();
                 chartView.updateButton.PerformClick();
-                Assert.Equal("Primers of patient 7", Title(chart));
+                Assert.Equal("Primers of patient 7", Ui.Title(chart));
                 Assert.Equal(Color.Crimson.ToArgb(), primers.Color.ToArgb());
 
                 chartView.pinButton.PerformClick();
@@ -93,7 +88,7 @@ namespace Tests
                 Chart redrawn = Ui.Field<Chart>(reopenedChart, "chart1");
                 Assert.NotSame(chart, redrawn);
                 Assert.Equal(new[] { 75.0, 50, 0 }, redrawn.Series["Primers"].Points.Select(p => p.YValues[0]));
-                Assert.Equal("Primers of patient 7", Title(redrawn));
+                Assert.Equal("Primers of patient 7", Ui.Title(redrawn));
                 Assert.Equal(new[] { "primer", "share [%]" }, new[] { redrawn.ChartAreas["Area"].AxisX.Title, redrawn.ChartAreas["Area"].AxisY.Title });
                 Assert.Equal(Color.Crimson.ToArgb(), redrawn.Series["Primers"].Color.ToArgb());
                 Assert.Equal("share [%]", reopenedChart.yAxisTextbox.Text);

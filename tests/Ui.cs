@@ -35,11 +35,20 @@ namespace Tests
         }
 
         /// <summary>
-        /// Calls a handler that no control of a test can reach, e.g. a tree's double-click.
+        /// Calls a method that no control of a test can reach, e.g. a tree's double-click, and
+        /// returns its result.
         /// </summary>
-        public static void Call(object owner, string method, params object[] args)
+        public static object Call(object owner, string method, params object[] args)
         {
-            owner.GetType().GetMethod(method, Hidden | BindingFlags.Public).Invoke(owner, args);
+            return owner.GetType().GetMethod(method, Hidden | BindingFlags.Public).Invoke(owner, args);
+        }
+
+        /// <summary>
+        /// The texts of a chart's titles, joined by "|".
+        /// </summary>
+        public static string Title(System.Windows.Forms.DataVisualization.Charting.Chart chart)
+        {
+            return string.Join("|", Field<System.Collections.IEnumerable>(chart.Titles, "list").Cast<object>().Select(t => Field<string>(t, "text")));
         }
 
         private static Timer WhenShown(Func<bool> shown, Action answer)

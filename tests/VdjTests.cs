@@ -1,10 +1,8 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using Forms_Transplant.GUI_Forms;
@@ -59,16 +57,6 @@ namespace Tests
             return Chart(view).Series[0].Points.Select(p => p.AxisLabel).ToArray();
         }
 
-        private static string Title(Chart chart)
-        {
-            return string.Join("|", Ui.Field<IEnumerable>(chart.Titles, "list").Cast<Title>().Select(t => Ui.Field<string>(t, "text")));
-        }
-
-        private static object Invoke(object owner, string method, params object[] args)
-        {
-            return owner.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(owner, args);
-        }
-
         private static T Property<T>(object owner, string name)
         {
             return (T)owner.GetType().GetProperty(name).GetValue(owner);
@@ -94,7 +82,7 @@ namespace Tests
 
                 Assert.Equal(labels.Split(','), Labels(view));
                 Assert.Equal(shares.Split(',').Select(double.Parse), Chart(view).Series[0].Points.Select(p => p.YValues[0]));
-                Assert.Equal("V(D)J Allele Frequencies - TRB Tube B: sample.zip", Title(Chart(view)));
+                Assert.Equal("V(D)J Allele Frequencies - TRB Tube B: sample.zip", Ui.Title(Chart(view)));
                 Assert.True(view.pinButton.Enabled);
             }
         }
@@ -149,9 +137,9 @@ namespace Tests
                 Assert.Equal(Color.FromArgb(0, 0, 255), pixel(1, 1));
 
                 ToolTip tip = Ui.Field<ToolTip>(view, "toolTip1");
-                Invoke(view, "pictureBox1_MouseMove", picture, new MouseEventArgs(MouseButtons.None, 0, grid.xOffset - 5, cell(0, 0).Y, 0));
+                Ui.Call(view, "pictureBox1_MouseMove", picture, new MouseEventArgs(MouseButtons.None, 0, grid.xOffset - 5, cell(0, 0).Y, 0));
                 Assert.Equal("", tip.GetToolTip(picture) ?? "");
-                Invoke(view, "pictureBox1_MouseMove", picture, new MouseEventArgs(MouseButtons.None, 0, cell(0, 1).X, cell(0, 1).Y, 0));
+                Ui.Call(view, "pictureBox1_MouseMove", picture, new MouseEventArgs(MouseButtons.None, 0, cell(0, 1).X, cell(0, 1).Y, 0));
                 Assert.Equal("Combination: V20-1 J1-1\nCombination Frequency: 1", tip.GetToolTip(picture));
             }
         }
@@ -166,7 +154,7 @@ namespace Tests
                 Ui.Click(view, "okButton");
 
                 Chart chart = Chart(view);
-                Assert.Equal("Combination Plot", Title(chart));
+                Assert.Equal("Combination Plot", Ui.Title(chart));
                 Assert.Equal(new[] { "sample.zip" }, chart.Series.Select(s => s.Name));
                 Assert.Equal(new[] { "V20-1", "V20-1", "V5-1", "V5-1", "V6-1", "V6-1" }, Labels(view));
                 Assert.Equal("5,1,2 5,6,3 6,1,3 6,6,3 7,1,- 7,6,-", string.Join(" ", chart.Series[0].Points.Select(p => p.XValue + "," + p.YValues[0] + "," + (p.IsEmpty ? "-" : p.MarkerSize.ToString()))));
@@ -232,7 +220,7 @@ namespace Tests
                 Ui.Click(view, "updateChartButton");
 
                 Chart chart = Chart(view);
-                Assert.Equal("VJ of tube B", Title(chart));
+                Assert.Equal("VJ of tube B", Ui.Title(chart));
                 Assert.Equal("pairs share", chart.ChartAreas["Area"].AxisX.Title + " " + chart.ChartAreas["Area"].AxisY.Title);
                 Assert.Equal(6, chart.Series[0].Points.Count);
             }
@@ -302,7 +290,7 @@ namespace Tests
         {
             using (VDJCombinationView view = new VDJCombinationView())
             {
-                object lists = Invoke(view, "transformHeatMapCoordinates", Counts(counts));
+                object lists = Ui.Call(view, "transformHeatMapCoordinates", Counts(counts));
                 int[,] data = Property<int[,]>(lists, "data");
                 Assert.Equal(rows.Split(','), Property<string[]>(lists, "xAxis"));
                 Assert.Equal(columns.Split(','), Property<string[]>(lists, "yAxis"));
@@ -321,7 +309,7 @@ namespace Tests
         {
             using (VDJCombinationView view = new VDJCombinationView())
             {
-                var coordinates = (List<double[]>)Invoke(view, "transformBubbleCoordinates", Counts(counts));
+                var coordinates = (List<double[]>)Ui.Call(view, "transformBubbleCoordinates", Counts(counts));
                 Assert.Equal(bubbles, string.Join(" ", coordinates.Select(c => string.Join(",", c))));
             }
         }
