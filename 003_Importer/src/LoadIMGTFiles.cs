@@ -136,8 +136,8 @@ namespace Importer
         /// <param name="gapped">Option of user as to coarse or fined grained gapped files</param>
         public void importMerge(bool gapped)
         {
-            List<String> listGappedAA = new List<String>();
-            List<String> listUngappedAA = new List<String>();
+            List<String> listGappedNt = new List<String>();
+            List<String> listUngappedNt = new List<String>();
             List<String> listSummary = new List<String>();
 
             for (int i = 0; i < filesMultiple.Count; i++)
@@ -145,12 +145,12 @@ namespace Importer
                 for (int j = 0; j < filesMultiple.ElementAt(i).Count; j++)
                 {
                     // An entry name already read from every archive is not read again.
-                    if (listGappedAA.Concat(listUngappedAA).Concat(listSummary).Contains(filesMultiple.ElementAt(i).ElementAt(j))) continue;
+                    if (listGappedNt.Concat(listUngappedNt).Concat(listSummary).Contains(filesMultiple.ElementAt(i).ElementAt(j))) continue;
                     // The checks are exclusive and the Summary check comes last. An entry name
                     // matching an earlier pattern is never also read as a summary.
                     if (filesMultiple.ElementAt(i).ElementAt(j).Contains("IMGT-gapped-nt") && gapped == true)
                     {
-                        listGappedAA.Add(filesMultiple.ElementAt(i).ElementAt(j));
+                        listGappedNt.Add(filesMultiple.ElementAt(i).ElementAt(j));
                         // The name found in one archive is searched for in every archive of the
                         // collection, so each result holds one table per archive that has that
                         // entry, and each name gives one result.
@@ -158,7 +158,7 @@ namespace Importer
                     }
                     else if (filesMultiple.ElementAt(i).ElementAt(j).Contains("Nt-sequences") && gapped == false)
                     {
-                        listUngappedAA.Add(filesMultiple.ElementAt(i).ElementAt(j));
+                        listUngappedNt.Add(filesMultiple.ElementAt(i).ElementAt(j));
                         ungappedDataMerger.Add(extractSummaryFileMerger(filesMultiple.ElementAt(i).ElementAt(j)));
                     }
                     else if (filesMultiple.ElementAt(i).ElementAt(j).Contains("_Summary_"))
@@ -176,13 +176,11 @@ namespace Importer
         /// </summary>
         public void importGappedAA()
         {
-            string gappedAA = "";
-
             for (int i = 0; i < files.Count; i++)
             {
                 // If several entries match, the last one in archive order wins. If none match,
                 // gappedAAData stays null.
-                if (files[i].Contains("IMGT-gapped-AA")) { gappedAA = files[i]; gappedAAData = extractGappedFileReducedIonic(gappedAA, true); }
+                if (files[i].Contains("IMGT-gapped-AA")) { gappedAAData = extractGappedFileReducedIonic(files[i], true); }
             }
         }
         /// <summary>
@@ -193,15 +191,13 @@ namespace Importer
         /// <param name="gapped">Option of user as to coarse or fined grained gapped files</param>
         public void importSummaryVDJ(bool gapped)
         {
-            string summary = "", gappedAA = "", gapped_nt_string = "", ungappedAA = "", ungapped_nt_string = "";
-
             for (int i = 0; i < files.Count; i++)
             {
-                if (files[i].Contains("_Summary_")) { summary = files[i]; mySequenceData = extractSummaryFileReducedIonic(summary); }
+                if (files[i].Contains("_Summary_")) { mySequenceData = extractSummaryFileReducedIonic(files[i]); }
                 // With gapped false this branch is skipped and ungappedAAData is loaded instead.
                 // Only one of the two amino acid tables is filled.
-                if (files[i].Contains("IMGT-gapped-AA") && gapped == true) { gappedAA = files[i]; gappedAAData = extractGappedFileReducedIonic(gappedAA, gapped); }
-                if (files[i].Contains("AA-sequences") && gapped == false) { ungapped_nt_string = files[i]; ungappedAAData = extractGappedFileReducedIonic(ungapped_nt_string, gapped); }
+                if (files[i].Contains("IMGT-gapped-AA") && gapped == true) { gappedAAData = extractGappedFileReducedIonic(files[i], gapped); }
+                if (files[i].Contains("AA-sequences") && gapped == false) { ungappedAAData = extractGappedFileReducedIonic(files[i], gapped); }
             }
         }
         private MySequenceData extractSummaryFileReducedIonic(String textFileName)
@@ -282,16 +278,14 @@ namespace Importer
 
         public void import(bool gapped)
         {
-            string summary = "", gappedAA = "", gapped_nt_string = "", ungapped_aa = "", ungapped_nt_string = "";
-
             for (int i = 0; i < files.Count; i++)
             {
                 // This is a separate if, not part of the else-if chain. An entry matching both
                 // "Nt-sequences" and a later pattern is read twice.
-                if (files[i].Contains("Nt-sequences") && gapped == false) { ungapped_nt_string = files[i]; ungappedData = extractSummaryFile(ungapped_nt_string); }
-                if (files[i].Contains("_Summary_")) { summary = files[i]; mySequenceData = extractSummaryFile(summary); }
-                else if (files[i].Contains("IMGT-gapped-AA") && gapped == true) { gappedAA = files[i]; gappedAAData = extractSummaryFile(gappedAA); }
-                else if (files[i].Contains("_AA-sequences") && gapped == false) { ungapped_aa = files[i]; ungappedAAData = extractSummaryFile(ungapped_aa); }
+                if (files[i].Contains("Nt-sequences") && gapped == false) { ungappedData = extractSummaryFile(files[i]); }
+                if (files[i].Contains("_Summary_")) { mySequenceData = extractSummaryFile(files[i]); }
+                else if (files[i].Contains("IMGT-gapped-AA") && gapped == true) { gappedAAData = extractSummaryFile(files[i]); }
+                else if (files[i].Contains("_AA-sequences") && gapped == false) { ungappedAAData = extractSummaryFile(files[i]); }
             }
         }
         /// <summary>
@@ -517,7 +511,6 @@ namespace Importer
 
             var entries = file.Entries;
 
-            bool IsThereResults = false;
             for (int i = 0; i < entries.Count; i++)
             {
                 if (entries.ElementAt(i).FileName.Contains(textFileName))
@@ -530,21 +523,17 @@ namespace Importer
                         // earlier.
                         while (!mySR.EndOfStream)
                         {
-                            IsThereResults = true;
-                            if (IsThereResults == true)
+                            string lines = mySR.ReadLine();
+                            if (lines != "")
                             {
-                                string lines = mySR.ReadLine();
-                                if (lines != "")
+                                var tokens = lines.Split('\t');
+                                foreach (String item in candidateHeaders)
                                 {
-                                    var tokens = lines.Split('\t');
-                                    foreach (String item in candidateHeaders)
+                                    if (tokens.Contains(item))
                                     {
-                                        if (tokens.Contains(item))
-                                        {
-                                            // Array.IndexOf gives the first occurrence. If a name
-                                            // repeats within a line, the leftmost column is used.
-                                            reader[item] = Array.IndexOf(tokens, item);
-                                        }
+                                        // Array.IndexOf gives the first occurrence. If a name
+                                        // repeats within a line, the leftmost column is used.
+                                        reader[item] = Array.IndexOf(tokens, item);
                                     }
                                 }
                             }
@@ -597,7 +586,7 @@ namespace Importer
         }
         public String extractLinesSelectedFile(String textFileName)
         {
-            string temp = "";
+            string preview = "";
             using (FileStream fsInput = new FileStream(fileName, FileMode.Open))
             using (ZipFile file = ZipFile.Read(fsInput))
             {
@@ -611,19 +600,19 @@ namespace Importer
                         // decoded, and the last matching entry replaces earlier ones.
                         var zipStream = entries.ElementAt(i).OpenReader();
                         byte[] buffer = new byte[4000];
-                        int bytesRead = zipStream.Read(buffer, 0, 4000);
+                        int bytesRead = zipStream.Read(buffer, 0, buffer.Length);
                         // A multi-byte UTF-8 character cut at the end of the buffer decodes as a
                         // replacement character.
-                        temp = System.Text.Encoding.UTF8.GetString(buffer, 0, bytesRead);
+                        preview = System.Text.Encoding.UTF8.GetString(buffer, 0, bytesRead);
                     }
                 }
             }
-            return temp;
+            return preview;
         }
 
         public List<String> extractCompressedFileIonic(String filename)
         {
-            List<String> test = new List<string>();
+            List<String> entryNames = new List<string>();
             using (FileStream fsInput = new FileStream(filename, FileMode.Open))
             using (ZipFile file = ZipFile.Read(fsInput))
             {
@@ -633,10 +622,10 @@ namespace Importer
                     // Entries whose name is empty are left out of the listing.
                     if (entries.ElementAt(i).FileName != "")
                     {
-                        test.Add(entries.ElementAt(i).FileName);
+                        entryNames.Add(entries.ElementAt(i).FileName);
                     }
                 }
-                return test;
+                return entryNames;
             }
         }
     }
