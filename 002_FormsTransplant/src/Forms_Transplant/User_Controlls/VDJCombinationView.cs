@@ -392,15 +392,13 @@ namespace Forms_Transplant.User_Controlls
             {
                 listOfValues.Add(transformedBubbles.ElementAt(i)[2]);
             }
-            var max=listOfValues.Max();
-
-            return max;
+            return listOfValues.Max();
         }
 
         /// <summary>
         /// Blocks every key except digits and control keys such as Backspace.
         /// </summary>
-        private void thresholdBox_KeyPress(object sender, KeyPressEventArgs e)
+        private void cutOfHistoTextBox_KeyPress(object sender, KeyPressEventArgs e)
         {
             e.Handled = !(char.IsDigit(e.KeyChar) || char.IsControl(e.KeyChar));
         }
@@ -514,10 +512,10 @@ namespace Forms_Transplant.User_Controlls
                 double[] bubbelCoordinates = new double[3];
                 if (elements.Length == 2)
                 {
-                    var test = transform2DBubbleCoordinates(mxCombinations, elements, GenMapper1, GenMapper2, i, counterYOrg, counterXOrg);
-                    counterYOrg = test[1][0];
-                    counterXOrg = test[1][1];
-                    bubbelCoordinates = test[0];
+                    var bubbleAndCounters = transform2DBubbleCoordinates(mxCombinations, elements, GenMapper1, GenMapper2, i, counterYOrg, counterXOrg);
+                    counterYOrg = bubbleAndCounters[1][0];
+                    counterXOrg = bubbleAndCounters[1][1];
+                    bubbelCoordinates = bubbleAndCounters[0];
                 }
                 else
                 {
@@ -860,7 +858,7 @@ namespace Forms_Transplant.User_Controlls
 
                 combinations = basics.genAllelInfo.vdjCombinationInformation;
                 viewer = new GraphicalViews();
-                Dictionary<string, int> combinationsNewNew = new Dictionary<string, int>();
+                Dictionary<string, int> filteredCombinations = new Dictionary<string, int>();
                 // Chart areas and series are cleared before drawing so that the previous chart
                 // type does not remain underneath the new one.
                 vdjChart.ChartAreas.Clear();
@@ -896,41 +894,39 @@ namespace Forms_Transplant.User_Controlls
                         if (maxList.ElementAt(i).Value >=
                             cutOfHisto)
                         {
-                            combinationsNewNew.Add(maxList.ElementAt(i).Key, maxList.ElementAt(i).Value);
+                            filteredCombinations.Add(maxList.ElementAt(i).Key, maxList.ElementAt(i).Value);
                         }
                     }
-                    combinationsNew = combinationsNewNew;
+                    combinationsNew = filteredCombinations;
 
-                    content.combinationsNew = combinationsNewNew;
+                    content.combinationsNew = filteredCombinations;
                     content.tableTotalSequences = analysis.analyzer.basicInformation.totalSequences;
                     // Ascending takes precedence if both flags are set. With neither set, the
                     // dictionary's enumeration order is used.
                     if (ascending)
                     {
-                        var sort = combinationsNewNew.OrderBy(pair => pair.Value);
+                        var sort = filteredCombinations.OrderBy(pair => pair.Value);
                         foreach (var pair in sort)
                         {
-                            var pairs = pair;
-                            listKeys.Add(pairs.Key);
-                            listValues.Add(pairs.Value);
+                            listKeys.Add(pair.Key);
+                            listValues.Add(pair.Value);
                         }
                     }
                     else if (descending)
                     {
-                        var sort = combinationsNewNew.OrderByDescending(pair => pair.Value);
+                        var sort = filteredCombinations.OrderByDescending(pair => pair.Value);
                         foreach (var pair in sort)
                         {
-                            var pairs = pair;
-                            listKeys.Add(pairs.Key);
-                            listValues.Add(pairs.Value);
+                            listKeys.Add(pair.Key);
+                            listValues.Add(pair.Value);
                         }
                     }
                     else
                     {
-                        for (int i = 0; i < combinationsNewNew.Count; i++)
+                        for (int i = 0; i < filteredCombinations.Count; i++)
                         {
-                            listKeys.Add(combinationsNewNew.ElementAt(i).Key);
-                            listValues.Add(combinationsNewNew.ElementAt(i).Value);
+                            listKeys.Add(filteredCombinations.ElementAt(i).Key);
+                            listValues.Add(filteredCombinations.ElementAt(i).Value);
                         }
                     }
 
@@ -963,9 +959,9 @@ namespace Forms_Transplant.User_Controlls
                     chartNewLabels.yLabel = settingsWindow.xAxisLabel;
                     chartNewLabels.title = settingsWindow.xAxisLabel;
                     groupBox2.Controls.Add(elementHostHistogram);
-                    threeDHistogram test = new threeDHistogram(chartNewLabels);
-                    test.InitializeComponent();
-                    elementHostHistogram.Child = test;
+                    threeDHistogram threeDView = new threeDHistogram(chartNewLabels);
+                    threeDView.InitializeComponent();
+                    elementHostHistogram.Child = threeDView;
                     elementHostHistogram.Show();
                     elementHostHistogram.Visible = true;
                     vdjChart.Enabled = false;
@@ -1022,19 +1018,19 @@ namespace Forms_Transplant.User_Controlls
                     var maxList = comGenerator.combinationsMaximum;
                     maxList = dictComparer(maxList, combinations);
 
-                    var test = transformBubbleCoordinates(maxList);
-                    var maxValue = maxVDJValue(test);
+                    var bubbleCoordinates = transformBubbleCoordinates(maxList);
+                    var maxValue = maxVDJValue(bubbleCoordinates);
                     combinationsNew = maxList;
                     vdjChart.Enabled = true;
                     vdjChart.Visible = true;
                     pictureBox1.Visible = false;
                     content.maximumCombinations = maxList;
-                    content.coordinatesNew = test;
+                    content.coordinatesNew = bubbleCoordinates;
                     content.maxValue = maxValue;
                     content.histotitle = settingsWindow.title;
                     content.combination = combination;
                     content.mergeData = mergedata;
-                    viewer.bubbleView(maxList, test, maxValue, vdjChart, settingsWindow.title, combination, "V Genes",
+                    viewer.bubbleView(maxList, bubbleCoordinates, maxValue, vdjChart, settingsWindow.title, combination, "V Genes",
                         mergedata);
                 }
                 else if (graphic == "Scatter Plot")
@@ -1074,7 +1070,7 @@ namespace Forms_Transplant.User_Controlls
         /// <summary>
         /// Only stores the chosen sort direction. The chart is re-sorted on the next Update.
         /// </summary>
-        private void button1_Click(object sender, EventArgs e)
+        private void sortButton_Click(object sender, EventArgs e)
         {
             if (combinationsNew != null)
             {
@@ -1101,11 +1097,8 @@ namespace Forms_Transplant.User_Controlls
             {
                 // Each data point carries its tooltip text in Tag, which is set when the chart is
                 // built.
-                string data = (string)((DataPoint)result.Object).Tag;
-
-
                 // Update tooltip text.
-                tooltip = data;
+                tooltip = (string)((DataPoint)result.Object).Tag;
             }
 
             string currentTooltip = toolTip.GetToolTip(vdjChart);
@@ -1139,7 +1132,7 @@ namespace Forms_Transplant.User_Controlls
             if (col >= 0 && row >= 0 && col < viewerHeatmap.data.GetLength(0) && row < viewerHeatmap.data.GetLength(1))
             {
                 tooltip = "Combination: " + viewerHeatmap.xAxis[col] + " " + viewerHeatmap.yAxis[row] + "\nCombination Frequency: " + viewerHeatmap.data[col, row];
-                if (tooltip != currentTooltip) toolTip1.SetToolTip(pictureBox1, "Combination: " + viewerHeatmap.xAxis[col] + " " + viewerHeatmap.yAxis[row] + "\nCombination Frequency: " + viewerHeatmap.data[col, row]);
+                if (tooltip != currentTooltip) toolTip1.SetToolTip(pictureBox1, tooltip);
 
             }
 
@@ -1220,10 +1213,10 @@ namespace Forms_Transplant.User_Controlls
     /// </summary>
     private void linkLabel1_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
     {
-        using (FileAdderComparison test=new FileAdderComparison(functionality,gen,combination))
+        using (FileAdderComparison fileAdder=new FileAdderComparison(functionality,gen,combination))
         {
-            test.ShowDialog(this);
-           var firstList = test.vdjInfoParser;
+            fileAdder.ShowDialog(this);
+           var addedFileInfo = fileAdder.vdjInfoParser;
            var maxList = comGenerator.combinationsMaximum;
             var maxListDouble=new Dictionary<string,double>();
             for (int i = 0; i < maxList.Count; i++)
@@ -1232,32 +1225,32 @@ namespace Forms_Transplant.User_Controlls
                 maxListDouble[maxList.ElementAt(i).Key] = (double)maxList.ElementAt(i).Value / (double)totalAmountSequences;
             }
                 // The added file's name is written at slot counter, and counter then advances.
-                mergedata[counter] = "File " + counter + ":" + test.filename;
+                mergedata[counter] = "File " + counter + ":" + fileAdder.filename;
                 counter++;
             if (bubblePlot.Checked)
             {
-                 maxList=dictComparer(maxList, firstList.vdjCombinationInformation);
-                var thickness = transformBubbleCoordinates(maxList);
-                var maxValue = maxVDJValue(thickness);
+                 maxList=dictComparer(maxList, addedFileInfo.vdjCombinationInformation);
+                var bubbleCoordinates = transformBubbleCoordinates(maxList);
+                var maxValue = maxVDJValue(bubbleCoordinates);
                 
-                viewer.bubbleView(maxList, thickness, maxValue, vdjChart, "", "", "",mergedata);
+                viewer.bubbleView(maxList, bubbleCoordinates, maxValue, vdjChart, "", "", "",mergedata);
             }
            else if (histogram.Checked)
             {
-                maxList = dictComparer(maxList, firstList.vdjCombinationInformation);
+                maxList = dictComparer(maxList, addedFileInfo.vdjCombinationInformation);
                 var listKeys = new List<string>();
                 var listValues = new List<int>();
-               Dictionary<string,int> combinationsNewNew=new Dictionary<string, int>();
+               Dictionary<string,int> filteredCombinations=new Dictionary<string, int>();
 
                 for (int i = 0; i < maxList.Count; i++)
                 {
                     if (maxList.ElementAt(i).Value >=
                         cutOfHisto)
                     {
-                        combinationsNewNew.Add(maxList.ElementAt(i).Key, maxList.ElementAt(i).Value);
+                        filteredCombinations.Add(maxList.ElementAt(i).Key, maxList.ElementAt(i).Value);
                     }
                 }
-                combinationsNew = combinationsNewNew;
+                combinationsNew = filteredCombinations;
 
                 for (int i = 0; i < combinationsNew.Count; i++)
                 {
@@ -1266,7 +1259,7 @@ namespace Forms_Transplant.User_Controlls
                 }
                 viewer.histogramView(listKeys.ToArray(), listValues.ToArray(), vdjChart, "",
                     "Log10(absolute frequencies)", "",
-                    "", mergedata, firstList.totalNumberOfSequences);
+                    "", mergedata, addedFileInfo.totalNumberOfSequences);
             }
             else if (scatter.Checked)
             {
@@ -1560,16 +1553,16 @@ namespace Forms_Transplant.User_Controlls
       this.splitContainer1.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
       this.splitContainer1.Location = new Point(3, 3);
       this.splitContainer1.Name = "splitContainer1";
-      this.splitContainer1.Panel1.Controls.Add((Control) this.groupBox2);
-      this.splitContainer1.Panel2.Controls.Add((Control) this.tableLayoutPanel3);
-      this.splitContainer1.Panel2.Controls.Add((Control) this.groupBox3);
+      this.splitContainer1.Panel1.Controls.Add(this.groupBox2);
+      this.splitContainer1.Panel2.Controls.Add(this.tableLayoutPanel3);
+      this.splitContainer1.Panel2.Controls.Add(this.groupBox3);
       this.splitContainer1.Size = new Size(805, 573);
       this.splitContainer1.SplitterDistance = 559;
       this.splitContainer1.TabIndex = 0;
       this.groupBox2.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
-      this.groupBox2.Controls.Add((Control) this.pictureBox1);
-      this.groupBox2.Controls.Add((Control) this.elementHostHistogram);
-      this.groupBox2.Controls.Add((Control) this.vdjChart);
+      this.groupBox2.Controls.Add(this.pictureBox1);
+      this.groupBox2.Controls.Add(this.elementHostHistogram);
+      this.groupBox2.Controls.Add(this.vdjChart);
       this.groupBox2.Location = new Point(3, 3);
       this.groupBox2.Name = "groupBox2";
       this.groupBox2.Size = new Size(553, 567);
@@ -1602,9 +1595,9 @@ namespace Forms_Transplant.User_Controlls
       this.vdjChart.MouseMove += new MouseEventHandler(this.vdjChart_MouseMove);
       this.tableLayoutPanel3.ColumnCount = 1;
       this.tableLayoutPanel3.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 50f));
-      this.tableLayoutPanel3.Controls.Add((Control) this.groupBox1, 0, 1);
-      this.tableLayoutPanel3.Controls.Add((Control) this.sequenceGroupBox, 0, 0);
-      this.tableLayoutPanel3.Controls.Add((Control) this.groupBox4, 0, 2);
+      this.tableLayoutPanel3.Controls.Add(this.groupBox1, 0, 1);
+      this.tableLayoutPanel3.Controls.Add(this.sequenceGroupBox, 0, 0);
+      this.tableLayoutPanel3.Controls.Add(this.groupBox4, 0, 2);
       this.tableLayoutPanel3.Dock = DockStyle.Fill;
       this.tableLayoutPanel3.Location = new Point(0, 0);
       this.tableLayoutPanel3.Name = "tableLayoutPanel3";
@@ -1615,7 +1608,7 @@ namespace Forms_Transplant.User_Controlls
       this.tableLayoutPanel3.Size = new Size(242, 508);
       this.tableLayoutPanel3.TabIndex = 40;
       this.groupBox1.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
-      this.groupBox1.Controls.Add((Control) this.tableLayoutPanel2);
+      this.groupBox1.Controls.Add(this.tableLayoutPanel2);
       this.groupBox1.Location = new Point(3, 86);
       this.groupBox1.Name = "groupBox1";
       this.groupBox1.Size = new Size(236, 189);
@@ -1625,14 +1618,14 @@ namespace Forms_Transplant.User_Controlls
       this.tableLayoutPanel2.ColumnCount = 2;
       this.tableLayoutPanel2.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 47.82609f));
       this.tableLayoutPanel2.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 52.17391f));
-      this.tableLayoutPanel2.Controls.Add((Control) this.panel2, 1, 0);
-      this.tableLayoutPanel2.Controls.Add((Control) this.panel1, 0, 0);
-      this.tableLayoutPanel2.Controls.Add((Control) this.cutOfHistoTextBox, 1, 3);
-      this.tableLayoutPanel2.Controls.Add((Control) this.label4, 0, 3);
-      this.tableLayoutPanel2.Controls.Add((Control) this.xAxisComboBox, 0, 2);
-      this.tableLayoutPanel2.Controls.Add((Control) this.yAxisComboBox, 1, 2);
-      this.tableLayoutPanel2.Controls.Add((Control) this.label5, 0, 1);
-      this.tableLayoutPanel2.Controls.Add((Control) this.label6, 1, 1);
+      this.tableLayoutPanel2.Controls.Add(this.panel2, 1, 0);
+      this.tableLayoutPanel2.Controls.Add(this.panel1, 0, 0);
+      this.tableLayoutPanel2.Controls.Add(this.cutOfHistoTextBox, 1, 3);
+      this.tableLayoutPanel2.Controls.Add(this.label4, 0, 3);
+      this.tableLayoutPanel2.Controls.Add(this.xAxisComboBox, 0, 2);
+      this.tableLayoutPanel2.Controls.Add(this.yAxisComboBox, 1, 2);
+      this.tableLayoutPanel2.Controls.Add(this.label5, 0, 1);
+      this.tableLayoutPanel2.Controls.Add(this.label6, 1, 1);
       this.tableLayoutPanel2.Dock = DockStyle.Fill;
       this.tableLayoutPanel2.Location = new Point(3, 16);
       this.tableLayoutPanel2.Name = "tableLayoutPanel2";
@@ -1644,8 +1637,8 @@ namespace Forms_Transplant.User_Controlls
       this.tableLayoutPanel2.RowStyles.Add(new RowStyle(SizeType.Absolute, 20f));
       this.tableLayoutPanel2.Size = new Size(230, 170);
       this.tableLayoutPanel2.TabIndex = 37;
-      this.panel2.Controls.Add((Control) this.colorCheckBox);
-      this.panel2.Controls.Add((Control) this.sortButton);
+      this.panel2.Controls.Add(this.colorCheckBox);
+      this.panel2.Controls.Add(this.sortButton);
       this.panel2.Dock = DockStyle.Fill;
       this.panel2.Location = new Point(113, 3);
       this.panel2.Name = "panel2";
@@ -1668,11 +1661,11 @@ namespace Forms_Transplant.User_Controlls
       this.sortButton.Text = "Sorting";
       this.sortButton.TextImageRelation = TextImageRelation.TextBeforeImage;
       this.sortButton.UseVisualStyleBackColor = true;
-      this.sortButton.Click += new EventHandler(this.button1_Click);
-      this.panel1.Controls.Add((Control) this.scatter);
-      this.panel1.Controls.Add((Control) this.histogram);
-      this.panel1.Controls.Add((Control) this.heatMap);
-      this.panel1.Controls.Add((Control) this.bubblePlot);
+      this.sortButton.Click += new EventHandler(this.sortButton_Click);
+      this.panel1.Controls.Add(this.scatter);
+      this.panel1.Controls.Add(this.histogram);
+      this.panel1.Controls.Add(this.heatMap);
+      this.panel1.Controls.Add(this.bubblePlot);
       this.panel1.Dock = DockStyle.Fill;
       this.panel1.Location = new Point(3, 3);
       this.panel1.Name = "panel1";
@@ -1725,7 +1718,7 @@ namespace Forms_Transplant.User_Controlls
       this.cutOfHistoTextBox.Size = new Size(114, 20);
       this.cutOfHistoTextBox.TabIndex = 26;
       this.cutOfHistoTextBox.TextAlign = HorizontalAlignment.Right;
-      this.cutOfHistoTextBox.KeyPress += new KeyPressEventHandler(this.thresholdBox_KeyPress);
+      this.cutOfHistoTextBox.KeyPress += new KeyPressEventHandler(this.cutOfHistoTextBox_KeyPress);
       this.label4.AutoSize = true;
       this.label4.Location = new Point(3, 125);
       this.label4.Name = "label4";
@@ -1737,10 +1730,10 @@ namespace Forms_Transplant.User_Controlls
       this.xAxisComboBox.FormattingEnabled = true;
       this.xAxisComboBox.Items.AddRange(new object[4]
       {
-        (object) "VJ",
-        (object) "VD",
-        (object) "JD",
-        (object) "VDJ"
+        "VJ",
+        "VD",
+        "JD",
+        "VDJ"
       });
       this.xAxisComboBox.Location = new Point(3, 90);
       this.xAxisComboBox.Name = "xAxisComboBox";
@@ -1749,7 +1742,7 @@ namespace Forms_Transplant.User_Controlls
       this.yAxisComboBox.Dock = DockStyle.Fill;
       this.yAxisComboBox.DropDownStyle = ComboBoxStyle.DropDownList;
       this.yAxisComboBox.FormattingEnabled = true;
-      this.yAxisComboBox.Items.AddRange(new object[1]{ (object) "Count"});
+      this.yAxisComboBox.Items.AddRange(new object[1]{ "Count"});
       this.yAxisComboBox.Location = new Point(113, 90);
       this.yAxisComboBox.Name = "yAxisComboBox";
       this.yAxisComboBox.Size = new Size(114, 21);
@@ -1772,7 +1765,7 @@ namespace Forms_Transplant.User_Controlls
       this.label6.TabIndex = 34;
       this.label6.Text = "Y Axis";
       this.label6.TextAlign = ContentAlignment.MiddleCenter;
-      this.sequenceGroupBox.Controls.Add((Control) this.tableLayoutPanel1);
+      this.sequenceGroupBox.Controls.Add(this.tableLayoutPanel1);
       this.sequenceGroupBox.Dock = DockStyle.Fill;
       this.sequenceGroupBox.Location = new Point(3, 3);
       this.sequenceGroupBox.Name = "sequenceGroupBox";
@@ -1783,10 +1776,10 @@ namespace Forms_Transplant.User_Controlls
       this.tableLayoutPanel1.ColumnCount = 2;
       this.tableLayoutPanel1.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 47.89916f));
       this.tableLayoutPanel1.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 52.10084f));
-      this.tableLayoutPanel1.Controls.Add((Control) this.label1, 0, 0);
-      this.tableLayoutPanel1.Controls.Add((Control) this.functionalityComboBox, 1, 0);
-      this.tableLayoutPanel1.Controls.Add((Control) this.genRadioButton, 0, 1);
-      this.tableLayoutPanel1.Controls.Add((Control) this.alleleRadioButton, 1, 1);
+      this.tableLayoutPanel1.Controls.Add(this.label1, 0, 0);
+      this.tableLayoutPanel1.Controls.Add(this.functionalityComboBox, 1, 0);
+      this.tableLayoutPanel1.Controls.Add(this.genRadioButton, 0, 1);
+      this.tableLayoutPanel1.Controls.Add(this.alleleRadioButton, 1, 1);
       this.tableLayoutPanel1.Dock = DockStyle.Fill;
       this.tableLayoutPanel1.Location = new Point(3, 16);
       this.tableLayoutPanel1.Name = "tableLayoutPanel1";
@@ -1806,7 +1799,7 @@ namespace Forms_Transplant.User_Controlls
       this.functionalityComboBox.FormattingEnabled = true;
       this.functionalityComboBox.Items.AddRange(new object[1]
       {
-        (object) "All"
+        "All"
       });
       this.functionalityComboBox.Location = new Point(113, 3);
       this.functionalityComboBox.Name = "functionalityComboBox";
@@ -1829,7 +1822,7 @@ namespace Forms_Transplant.User_Controlls
       this.alleleRadioButton.Text = "Allele Level";
       this.alleleRadioButton.TextAlign = ContentAlignment.MiddleCenter;
       this.alleleRadioButton.UseVisualStyleBackColor = true;
-      this.groupBox4.Controls.Add((Control) this.tableLayoutPanel5);
+      this.groupBox4.Controls.Add(this.tableLayoutPanel5);
       this.groupBox4.Dock = DockStyle.Fill;
       this.groupBox4.Location = new Point(3, 281);
       this.groupBox4.Name = "groupBox4";
@@ -1840,15 +1833,15 @@ namespace Forms_Transplant.User_Controlls
       this.tableLayoutPanel5.ColumnCount = 2;
       this.tableLayoutPanel5.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 50f));
       this.tableLayoutPanel5.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 50f));
-      this.tableLayoutPanel5.Controls.Add((Control) this.commentTextBox, 1, 3);
-      this.tableLayoutPanel5.Controls.Add((Control) this.yAxisTextBox, 1, 2);
-      this.tableLayoutPanel5.Controls.Add((Control) this.xAxisTextBox, 1, 1);
-      this.tableLayoutPanel5.Controls.Add((Control) this.label2, 0, 0);
-      this.tableLayoutPanel5.Controls.Add((Control) this.label3, 0, 1);
-      this.tableLayoutPanel5.Controls.Add((Control) this.label7, 0, 2);
-      this.tableLayoutPanel5.Controls.Add((Control) this.label8, 0, 3);
-      this.tableLayoutPanel5.Controls.Add((Control) this.titleTextbox, 1, 0);
-      this.tableLayoutPanel5.Controls.Add((Control) this.updateChartButton, 1, 4);
+      this.tableLayoutPanel5.Controls.Add(this.commentTextBox, 1, 3);
+      this.tableLayoutPanel5.Controls.Add(this.yAxisTextBox, 1, 2);
+      this.tableLayoutPanel5.Controls.Add(this.xAxisTextBox, 1, 1);
+      this.tableLayoutPanel5.Controls.Add(this.label2, 0, 0);
+      this.tableLayoutPanel5.Controls.Add(this.label3, 0, 1);
+      this.tableLayoutPanel5.Controls.Add(this.label7, 0, 2);
+      this.tableLayoutPanel5.Controls.Add(this.label8, 0, 3);
+      this.tableLayoutPanel5.Controls.Add(this.titleTextbox, 1, 0);
+      this.tableLayoutPanel5.Controls.Add(this.updateChartButton, 1, 4);
       this.tableLayoutPanel5.Dock = DockStyle.Fill;
       this.tableLayoutPanel5.Location = new Point(3, 16);
       this.tableLayoutPanel5.Name = "tableLayoutPanel5";
@@ -1911,10 +1904,10 @@ namespace Forms_Transplant.User_Controlls
       this.updateChartButton.Name = "updateChartButton";
       this.updateChartButton.Size = new Size(50, 30);
       this.updateChartButton.TabIndex = 8;
-      this.toolTip1.SetToolTip((Control) this.updateChartButton, "Update chart labeling.");
+      this.toolTip1.SetToolTip(this.updateChartButton, "Update chart labeling.");
       this.updateChartButton.UseVisualStyleBackColor = true;
       this.updateChartButton.Click += new EventHandler(this.updateChartButton_Click);
-      this.groupBox3.Controls.Add((Control) this.tableLayoutPanel4);
+      this.groupBox3.Controls.Add(this.tableLayoutPanel4);
       this.groupBox3.Dock = DockStyle.Bottom;
       this.groupBox3.Location = new Point(0, 508);
       this.groupBox3.Margin = new Padding(2);
@@ -1927,10 +1920,10 @@ namespace Forms_Transplant.User_Controlls
       this.tableLayoutPanel4.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 25f));
       this.tableLayoutPanel4.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 25f));
       this.tableLayoutPanel4.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 25f));
-      this.tableLayoutPanel4.Controls.Add((Control) this.pinButton, 0, 0);
-      this.tableLayoutPanel4.Controls.Add((Control) this.okButton, 3, 0);
-      this.tableLayoutPanel4.Controls.Add((Control) this.downloadButton, 1, 0);
-      this.tableLayoutPanel4.Controls.Add((Control) this.tableButton, 2, 0);
+      this.tableLayoutPanel4.Controls.Add(this.pinButton, 0, 0);
+      this.tableLayoutPanel4.Controls.Add(this.okButton, 3, 0);
+      this.tableLayoutPanel4.Controls.Add(this.downloadButton, 1, 0);
+      this.tableLayoutPanel4.Controls.Add(this.tableButton, 2, 0);
       this.tableLayoutPanel4.Dock = DockStyle.Fill;
       this.tableLayoutPanel4.Location = new Point(3, 16);
       this.tableLayoutPanel4.Name = "tableLayoutPanel4";
@@ -1944,7 +1937,7 @@ namespace Forms_Transplant.User_Controlls
       this.pinButton.Name = "pinButton";
       this.pinButton.Size = new Size(53, 40);
       this.pinButton.TabIndex = 2;
-      this.toolTip.SetToolTip((Control) this.pinButton, "Pin and save the analysis.");
+      this.toolTip.SetToolTip(this.pinButton, "Pin and save the analysis.");
       this.pinButton.UseVisualStyleBackColor = true;
       this.pinButton.Click += new EventHandler(this.pinButton_Click);
       this.okButton.Dock = DockStyle.Fill;
@@ -1953,16 +1946,16 @@ namespace Forms_Transplant.User_Controlls
       this.okButton.Size = new Size(53, 40);
       this.okButton.TabIndex = 42;
       this.okButton.Text = "Update";
-      this.toolTip1.SetToolTip((Control) this.okButton, "Run V(D)J analysis.");
+      this.toolTip1.SetToolTip(this.okButton, "Run V(D)J analysis.");
       this.okButton.UseVisualStyleBackColor = true;
       this.okButton.Click += new EventHandler(this.okButton_Click);
       this.downloadButton.Dock = DockStyle.Fill;
-      this.downloadButton.Image = (Image) Resources.Download_icon;
+      this.downloadButton.Image = Resources.Download_icon;
       this.downloadButton.Location = new Point(62, 3);
       this.downloadButton.Name = "downloadButton";
       this.downloadButton.Size = new Size(53, 40);
       this.downloadButton.TabIndex = 3;
-      this.toolTip.SetToolTip((Control) this.downloadButton, "Download the chart.");
+      this.toolTip.SetToolTip(this.downloadButton, "Download the chart.");
       this.downloadButton.UseVisualStyleBackColor = true;
       this.downloadButton.Click += new EventHandler(this.downloadButton_Click);
       this.tableButton.Dock = DockStyle.Fill;
@@ -1971,7 +1964,7 @@ namespace Forms_Transplant.User_Controlls
       this.tableButton.Size = new Size(53, 40);
       this.tableButton.TabIndex = 1;
       this.tableButton.Text = "Show Table";
-      this.toolTip.SetToolTip((Control) this.tableButton, "Show results in tabular view.");
+      this.toolTip.SetToolTip(this.tableButton, "Show results in tabular view.");
       this.tableButton.UseVisualStyleBackColor = true;
       this.tableButton.Click += new EventHandler(this.tableButton_Click);
       this.collapseButton.Anchor = AnchorStyles.Top | AnchorStyles.Right;
@@ -1988,8 +1981,8 @@ namespace Forms_Transplant.User_Controlls
       this.collapseButton.Click += new EventHandler(this.collapseButton_Click_1);
       this.AutoScaleDimensions = new SizeF(6f, 13f);
       this.AutoScaleMode = AutoScaleMode.Font;
-      this.Controls.Add((Control) this.collapseButton);
-      this.Controls.Add((Control) this.splitContainer1);
+      this.Controls.Add(this.collapseButton);
+      this.Controls.Add(this.splitContainer1);
       this.Name = "VDJCombinationView";
       this.Size = new Size(852, 579);
       this.splitContainer1.Panel1.ResumeLayout(false);
