@@ -164,7 +164,7 @@ namespace Forms_Transplant.GUI_Forms
             this.loadButton.TabIndex = 4;
             this.toolTip1.SetToolTip(this.loadButton, "Open multiple IMGT files.");
             this.loadButton.UseVisualStyleBackColor = true;
-            this.loadButton.Click += new System.EventHandler(this.button1_Click);
+            this.loadButton.Click += new System.EventHandler(this.loadButton_Click);
             // 
             // openFileDialog1
             // 

@@ -55,10 +55,10 @@ namespace Forms_Transplant.GUI_Forms
             parameterGrid.SelectedObject = this.pgClass;
             this.enableControls(false);
 
-            ContextMenu t = new ContextMenu();
-            t.MenuItems.Add("Close Tab", new EventHandler(rmv_click));
-            t.MenuItems.Add("Rename Tab", new EventHandler(rename_click));
-            tabControl1.ContextMenu = t;
+            ContextMenu tabMenu = new ContextMenu();
+            tabMenu.MenuItems.Add("Close Tab", new EventHandler(rmv_click));
+            tabMenu.MenuItems.Add("Rename Tab", new EventHandler(rename_click));
+            tabControl1.ContextMenu = tabMenu;
         }
 
         /// <summary>
@@ -81,7 +81,7 @@ namespace Forms_Transplant.GUI_Forms
         /// <summary>
         /// loads the selected files into the listbox.
         /// </summary>
-        private void button1_Click(object sender, EventArgs e)
+        private void loadButton_Click(object sender, EventArgs e)
         {
             this.openFileDialog1.Filter = "Compressed Files (*.zip, *.tar; *.gz)|*.zip;*.tar;*.gz;)";
             this.openFileDialog1.Multiselect = true;
@@ -138,8 +138,7 @@ namespace Forms_Transplant.GUI_Forms
             // combination type, then overwrites the observed counts on top, so combinations absent
             // from the sample remain in the result with whatever value the generator set.
             GenCombinationGenerator myCombination = new GenCombinationGenerator(parameterSettings.geneType, gen, parameterSettings.combinationValue);
-            Dictionary<string, int> combinationsMax = new Dictionary<string, int>();
-            combinationsMax = myCombination.combinationsMaximum;
+            Dictionary<string, int> combinationsMax = myCombination.combinationsMaximum;
 
             // Keys found in the sample but not in the generated set are added too, so the result
             // is the union of both key sets.
@@ -297,7 +296,6 @@ namespace Forms_Transplant.GUI_Forms
         /// <returns></returns>
         private MySequenceData filterFunctionalityData(MySequenceData loaderOriginalData, string functionality)
         {
-            MySequenceData dataSorted = new MySequenceData();
                MySequenceData dataFiltered = new MySequenceData();
                List<MySequence> data = new List<MySequence>();
                MySequence tmpSequence = new MySequence();
@@ -334,9 +332,8 @@ namespace Forms_Transplant.GUI_Forms
                data.Add(tmpSequence);
 
                dataFiltered.summaryData = data;
-               dataSorted = dataFiltered;
 
-            return dataSorted;
+            return dataFiltered;
         }
 
         /// <summary>
@@ -348,7 +345,7 @@ namespace Forms_Transplant.GUI_Forms
         {
             VDJResult result = new VDJResult();
 
-            Dictionary<string, int> dictFinal = new Dictionary<string, int>();
+            Dictionary<string, int> dictFinal;
             // Reads this.loader, so the loader for the matching file must already be assigned (and
             // filtered) before this call.
             GenAllelInfo vdgenes = new GenAllelInfo(this.loader.mySequenceData, this.parameterSettings.functionality, gen, this.parameterSettings.combinationValue, true);
@@ -419,7 +416,7 @@ namespace Forms_Transplant.GUI_Forms
                 string[] splitted = filenames.ElementAt(i).Split('\\', '/');
                 string onlyTheName = splitted.Last();
 
-                table.Columns.Add("Sample: " + onlyTheName.ToString());
+                table.Columns.Add("Sample: " + onlyTheName);
             }
 
             // One buffer is reused for every row; DataRowCollection.Add copies the values, so each
@@ -428,7 +425,7 @@ namespace Forms_Transplant.GUI_Forms
 
             for (int i = 0; i < combinedResults.Count; i++)
             {
-                items[0] = combinedResults.Keys.ElementAt(i).ToString();
+                items[0] = combinedResults.Keys.ElementAt(i);
 
                 for (int j = 1; j < combinedResults.Values.ElementAt(i).Length + 1; j++)
                 {
@@ -457,14 +454,14 @@ namespace Forms_Transplant.GUI_Forms
                 string[] splitted = filenames.ElementAt(i).Split('\\');
                 string onlyTheName = splitted.Last();
 
-                table.Columns.Add("Sample:" + onlyTheName.ToString());
+                table.Columns.Add("Sample:" + onlyTheName);
             }
 
             string[] items = new string[combinedResults.ElementAt(0).Value.Length + 1];
 
             for (int i = 0; i < combinedResults.Count; i++)
             {
-                items[0] = combinedResults.Keys.ElementAt(i).ToString();
+                items[0] = combinedResults.Keys.ElementAt(i);
 
                 for (int j = 1; j < combinedResults.Values.ElementAt(i).Length + 1; j++)
                 {
@@ -485,7 +482,6 @@ namespace Forms_Transplant.GUI_Forms
         /// </summary>
         private void topGeneStatistics(Dictionary<string, double[]> combinedResults)
         {
-            List<string> unsortedResults = new List<string>();
             string common = "";
 
             string totalCount = "Total number of combined gene clones of all samples: " + combinedResults.Count.ToString();
@@ -502,7 +498,7 @@ namespace Forms_Transplant.GUI_Forms
                 }
                 if (count == combinedResults.ElementAt(i).Value.Length)
                 {
-                    common = common + " " + combinedResults.ElementAt(i).Key.ToString();
+                    common = common + " " + combinedResults.ElementAt(i).Key;
                     counter++;
                 }
             }
@@ -516,7 +512,6 @@ namespace Forms_Transplant.GUI_Forms
         /// </summary>
         private void topCloneStatistics(Dictionary<string, double[]> combinedResults)
         {
-            List<string> unsortedResults = new List<string>();
             string common = "";
 
             string totalCount = "Total number of combined unique clonotypes of all samples: " + combinedResults.Count.ToString();
@@ -533,7 +528,7 @@ namespace Forms_Transplant.GUI_Forms
                 }
                 if (count == combinedResults.ElementAt(i).Value.Length)
                 {
-                    common = common + " " + combinedResults.ElementAt(i).Key.ToString();
+                    common = common + " " + combinedResults.ElementAt(i).Key;
                     counter++;
                 }
             }
@@ -559,7 +554,7 @@ namespace Forms_Transplant.GUI_Forms
                 if (counter < threshold)
                 {
                     // Example: count 40 of 800 genes gives 5.0.
-                    resultDictionary[pair.Key] = (double)((((double)pair.Value / (double)cloneList.totalNumberOfGenes)) * 100);
+                    resultDictionary[pair.Key] = ((double)pair.Value / (double)cloneList.totalNumberOfGenes) * 100;
                 }
 
                 counter++;
@@ -678,7 +673,7 @@ namespace Forms_Transplant.GUI_Forms
         /// dictionaries, and then adds a chart tab (and an optional table tab) and the
         /// shared-element statistics. Each run adds new tabs without removing earlier ones.
         /// </summary>
-        private void importProcess(string[] p)
+        private void importProcess(string[] fileNames)
         {
             this.Cursor = Cursors.WaitCursor;
             // Called on the UI thread, not from DoWork. BackgroundWorker.ReportProgress throws
@@ -688,8 +683,6 @@ namespace Forms_Transplant.GUI_Forms
 
             /// initializes classes
             this.resultSaver = new List<ResultHistogram>();
-            List<Dictionary<string, int>> resultSaverVDJ = new List<Dictionary<string, int>>();
-            List<Dictionary<string, int>> resultSaverCDR = new List<Dictionary<string, int>>();
             List<CDRResult> cloneSaver = new List<CDRResult>();
             List<VDJResult> vdjSaver = new List<VDJResult>();
             List<CDRResult> preSelectedTopCDRResults = new List<CDRResult>();
@@ -786,7 +779,6 @@ namespace Forms_Transplant.GUI_Forms
                 }
             }
 
-                Dictionary<string, int[]> tmpResultHolder = new Dictionary<string, int[]>();
                 this.relativeVDJCombinedResults = new Dictionary<string, double[]>();
                 // The V(D)J branch is chosen by the combination text containing V or J; the CDR3
                 // branch below uses exact equality with "CDR3".
@@ -804,7 +796,6 @@ namespace Forms_Transplant.GUI_Forms
                 }
                 
 
-                Dictionary<string, int[]> tmpCDRResultHolder = new Dictionary<string, int[]>();
                 this.relativeCombinedResults = new Dictionary<string, double[]>();
                 if ((parameterSettings.combinationValue == "CDR3") && parameterSettings.threshold == 0)
                 {
@@ -1064,9 +1055,9 @@ namespace Forms_Transplant.GUI_Forms
         {
             if (tabControl1.SelectedTab == null) return;
             RenameWindow rename = new RenameWindow();
-            DialogResult window = rename.ShowDialog();
+            DialogResult result = rename.ShowDialog();
 
-            if (window == DialogResult.OK) 
+            if (result == DialogResult.OK) 
                 {
                     this.tabControl1.SelectedTab.Text = rename.newname;
                     this.Invalidate();
@@ -1115,7 +1106,7 @@ namespace Forms_Transplant.GUI_Forms
                     // selectedColor and colorListBox are filled together and cleared together, so
                     // their entries stay aligned by index.
                     this.selectedColor.Add(this.colorDialog1.Color.ToArgb());
-                    this.colorListBox.Items.Add(this.colorDialog1.Color.Name.ToString());
+                    this.colorListBox.Items.Add(this.colorDialog1.Color.Name);
                     this.colorListBox.Refresh();
                 }
             }
