@@ -157,29 +157,19 @@ namespace Forms_Transplant.Views {
                 //Create file and write entire lists inTO the file with ';' delimiters
                 using (StreamWriter outputFile = new StreamWriter(saveFileDialog1.FileName)) {
 
-                    string str;
                     if (listType == "V") {
-                        foreach (string list in basics.vGenList) {
-                            str = list;
+                        foreach (string row in basics.vGenList) {
                             // Tabs become semicolons, so a row such as "IGHV3\t12\t4.5" is written
                             // as "IGHV3;12;4.5".
-                            string s = str.Replace('\t', ';');
-
-                            outputFile.WriteLine(s);
+                            outputFile.WriteLine(row.Replace('\t', ';'));
                         }
                     } else if (listType == "D") {
-                        foreach (string list in basics.dGenList) {
-                            str = list;
-                            string s = str.Replace('\t', ';');
-
-                            outputFile.WriteLine(s);
+                        foreach (string row in basics.dGenList) {
+                            outputFile.WriteLine(row.Replace('\t', ';'));
                         }
                     } else {
-                        foreach (string list in basics.jGenList) {
-                            str = list;
-                            string s = str.Replace('\t', ';');
-
-                            outputFile.WriteLine(s);
+                        foreach (string row in basics.jGenList) {
+                            outputFile.WriteLine(row.Replace('\t', ';'));
                         }
                     }
                 }

@@ -260,10 +260,10 @@ namespace Transplant.GUI
         /// </summary>
         private string checkFileName(string name)
         {
-            string[] _tmp = name.Split('\\', '/');
-            if (!(_tmp.Length == 1))
+            string[] parts = name.Split('\\', '/');
+            if (!(parts.Length == 1))
             {
-                name = _tmp.Last();                      
+                name = parts.Last();                      
             }
             return name;
         }
@@ -330,7 +330,7 @@ namespace Transplant.GUI
         }
 
 
-        private void addDatasetButton_Click(object sender, EventArgs e)
+        private void addDatasetToolStripMenuItem_Click(object sender, EventArgs e)
         {
             openFileDialog1.Filter = "Compressed Files (*.zip, *.tar; *.gz)|*.zip;*.tar;*.gz;)";
             
@@ -339,17 +339,16 @@ namespace Transplant.GUI
                 // Replaces the loader and analyzer fields with the new data set's, analysed as the
                 // constructor does; its patient ID is the archive's file name, and it keeps the
                 // receptor and data information of the window.
-                LoadIMGTFiles first = loader;
+                LoadIMGTFiles previousLoader = loader;
                 loader = new LoadIMGTFiles(openFileDialog1.FileName, true);
                 loader.patientID = checkFileName(openFileDialog1.FileName);
-                loader.dataInformation = first.dataInformation;
-                loader.receptorCell = first.receptorCell;
+                loader.dataInformation = previousLoader.dataInformation;
+                loader.receptorCell = previousLoader.receptorCell;
                 analyzer = new SequenceAnalyzer(loader, true);
                 var extractedFileNames = loader.extractCompressedFileIonic(loader.fileName);
-                string name = openFileDialog1.FileName;
 
                 // The full path is passed in, and addToTree shortens it to the file name.
-                addToTree(extractedFileNames, name);
+                addToTree(extractedFileNames, openFileDialog1.FileName);
             }
         }
 
@@ -865,7 +864,7 @@ namespace Transplant.GUI
             this.addDatasetToolStripMenuItem.Name = "addDatasetToolStripMenuItem";
             this.addDatasetToolStripMenuItem.Size = new System.Drawing.Size(117, 22);
             this.addDatasetToolStripMenuItem.Text = "Add Data Set...";
-            this.addDatasetToolStripMenuItem.Click += new System.EventHandler(this.addDatasetButton_Click);
+            this.addDatasetToolStripMenuItem.Click += new System.EventHandler(this.addDatasetToolStripMenuItem_Click);
             // 
             // renameToolStripMenuItem
             // 

@@ -29,8 +29,8 @@ namespace Transplant.GUI.GUI_Forms {
             }
             this.Cursor = Cursors.WaitCursor;
 
-            string[] str = pathTextBox.Text.Split('\\', '/');
-            string check = str.Last();
+            string[] pathParts = pathTextBox.Text.Split('\\', '/');
+            string patientID = pathParts.Last();
             bool gapped = false;
             if (paramWindow.paramSetter.GappedSequences) {
                 gapped = true;
@@ -39,7 +39,7 @@ namespace Transplant.GUI.GUI_Forms {
             if ((gapped ? loader.gappedAAData : loader.ungappedAAData) == null) {
                 loader = new LoadIMGTFiles(loader.fileName, gapped);
             }
-            loader.patientID = check;
+            loader.patientID = patientID;
             loader.dataInformation = this.dataInformationTextBox.Text;
             loader.receptorCell = paramWindow.paramSetter.GeneTyp;
 
@@ -52,20 +52,20 @@ namespace Transplant.GUI.GUI_Forms {
             }
 
             // The analysis window checks the loader's threshold when it is built.
-            ProblemWindow tmp = new ProblemWindow(loader, gapped);
+            ProblemWindow problemWindow = new ProblemWindow(loader, gapped);
             this.dataTypInformation = this.dataInformationTextBox.Text;
             // Parenting to this dialog's owner keeps the analysis window in the owner's MDI area
             // after this dialog closes. A data set the user declined at the threshold prompt is
             // not shown.
-            if (tmp.loadAnalysis) {
-                tmp.MdiParent = this.Owner;
-                tmp.Show();
+            if (problemWindow.loadAnalysis) {
+                problemWindow.MdiParent = this.Owner;
+                problemWindow.Show();
             }
             if (dataInformationTextBox.Text != "") {
-                tmp.Text = dataInformationTextBox.Text;
+                problemWindow.Text = dataInformationTextBox.Text;
             }
             else {
-                tmp.Text = "IMEX Workbench " + counter;
+                problemWindow.Text = "IMEX Workbench " + counter;
             }
 
             counter++;
@@ -95,9 +95,9 @@ namespace Transplant.GUI.GUI_Forms {
                 // the flag changed since.
                 this.loader = new LoadIMGTFiles(openFileDialog1.FileName, gapped);
 
-                List<string> list = loader.extractCompressedFileIonic(loader.fileName);
-                foreach (string l in list) {
-                    this.checkIMGTListBox.Items.Add(l);
+                List<string> entryNames = loader.extractCompressedFileIonic(loader.fileName);
+                foreach (string entryName in entryNames) {
+                    this.checkIMGTListBox.Items.Add(entryName);
                 }
 
                 this.pathTextBox.Text = openFileDialog1.FileName;
