@@ -172,7 +172,7 @@ namespace Tests
         {
             List<DataPoint> points = CurveX.Select((x, i) => new DataPoint(x, CurveY[i])).ToList();
 
-            var strategy = new EvolutionStrategy(points) { randomGenerantor = new Random(1) };
+            var strategy = new EvolutionStrategy(points) { randomGenerator = new Random(1) };
             SolutionCandidate best = strategy.doOptimization();
 
             double mean = CurveY.Average();

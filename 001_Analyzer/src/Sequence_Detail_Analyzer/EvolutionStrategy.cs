@@ -12,7 +12,7 @@ namespace Analyzer.Sequence_Detail_Analyzer
     {
         public double sigma = 0.5;
         public int mu = 20;
-        public System.Random randomGenerantor = new System.Random();
+        public System.Random randomGenerator = new System.Random();
         public int maxIterations = 50;
         public int maxWithoutImprovement = 10;
         public int lambda = 100;
@@ -88,44 +88,44 @@ namespace Analyzer.Sequence_Detail_Analyzer
             // about 100.
             double percentageUpdate = 0.0;
             //initialize our parent population and sort it according to quality (lowest error first)
-            generateParentGeneration(mu, sigma, randomGenerantor, parents, firstSolutionGuess);
+            generateParentGeneration(mu, sigma, randomGenerator, parents, firstSolutionGuess);
             //do as many iterations as specified or until the algorithm has reached convergence
 
             for (int iterationsWithoutImprovement = 0, iteration = 0; iteration < maxIterations && iterationsWithoutImprovement < maxWithoutImprovement; iteration++)
             {
                 // Holds the mu parents plus lambda mutants, so 20 + 100 = 120 entries before
                 // selection.
-                List<SolutionCandidate> candidatesFather = new List<SolutionCandidate>();
+                List<SolutionCandidate> candidates = new List<SolutionCandidate>();
                 //first add the parents (the actual "plus" strategy), this way we ensure that we won't get diverging results
-                candidatesFather.AddRange(parents);
-                int countChildrean = 0;
+                candidates.AddRange(parents);
+                int successfulMutants = 0;
                 // Next's upper bound is exclusive, so with mu = 20 the index is 0..19.
-                int raceParentToMutate = randomGenerantor.Next(0, parents.Count);
+                int parentIndex = randomGenerator.Next(0, parents.Count);
 
                 for (int i = 0; i < lambda; i++)
                 {
                     //create a mutant solution candidate
-                    SolutionCandidate mutant = mutateWithAdaption(parents[raceParentToMutate], sigma, randomGenerantor);
-                    candidatesFather.Add(mutant);
+                    SolutionCandidate mutant = mutateWithAdaption(parents[parentIndex], sigma, randomGenerator);
+                    candidates.Add(mutant);
 
                     // Quality is an error, lower is better, so this counts mutants that came out
                     // better than their parent.
-                    if (mutant.quality < parents[raceParentToMutate].quality)
-                        countChildrean++;
+                    if (mutant.quality < parents[parentIndex].quality)
+                        successfulMutants++;
                 }
 
                 // Relies on SolutionCandidate's ordering putting the lowest error first.
-                candidatesFather.Sort();
+                candidates.Sort();
 
                 List<SolutionCandidate> currentParentPopulation = new List<SolutionCandidate>();
 
                 //select mu best candidates as parents for next iteration
                 for (int i = 0; i < mu; i++)
-                    currentParentPopulation.Add(candidatesFather[i]);
+                    currentParentPopulation.Add(candidates[i]);
 
                 // Compared with the mutated parent rather than the previous best, so the
                 // no-improvement counter can reset even when the best is unchanged.
-                if (currentParentPopulation[0].quality < parents[raceParentToMutate].quality)
+                if (currentParentPopulation[0].quality < parents[parentIndex].quality)
                 {
                     //is an improvement
                     iterationsWithoutImprovement = 0;
@@ -137,7 +137,7 @@ namespace Analyzer.Sequence_Detail_Analyzer
 
                 // One-fifth rule: with lambda = 100, fewer than 20 successful mutants shrink the
                 // step size, more grow it.
-                if (countChildrean < lambda / 5.0)
+                if (successfulMutants < lambda / 5.0)
                 {
                     // 0.9 and 1.1111111111111112 (1/0.9) are reciprocal, so one shrink and one
                     // grow leave sigma unchanged.
@@ -153,7 +153,7 @@ namespace Analyzer.Sequence_Detail_Analyzer
                 if (sigma < 0.0001) sigma = 0.00001;
 
                 parents = currentParentPopulation;
-                // parents[0] is the best because candidatesFather was sorted before selection.
+                // parents[0] is the best because candidates was sorted before selection.
                 overallBestParameters = parents[0];
                 qualiBestProgress.Add(overallBestParameters.quality);
                 percentageUpdate += percentageInc;
@@ -165,31 +165,31 @@ namespace Analyzer.Sequence_Detail_Analyzer
         /// <summary>
         /// Each call writes new step sizes into the candidate passed in.
         /// </summary>
-        private void mutateSigma(SolutionCandidate parent, double sigma, System.Random random)
+        private void mutateSigma(SolutionCandidate candidate, double sigma, System.Random random)
         {
-            parent.sigma_kFast = mutateParameter(parent.sigma_kFast, sigma, random);
-            parent.sigma_kSlow = mutateParameter(parent.sigma_kSlow, sigma, random);
-            parent.sigma_plateau = mutateParameter(parent.sigma_plateau, sigma, random);
-            parent.sigma_percentage = mutateParameter(parent.sigma_percentage, sigma, random);
+            candidate.sigma_kFast = mutateParameter(candidate.sigma_kFast, sigma, random);
+            candidate.sigma_kSlow = mutateParameter(candidate.sigma_kSlow, sigma, random);
+            candidate.sigma_plateau = mutateParameter(candidate.sigma_plateau, sigma, random);
+            candidate.sigma_percentage = mutateParameter(candidate.sigma_percentage, sigma, random);
 
 
         }
 
-        private void mutateExponentialSigma(SolutionCandidate parent, double sigma, System.Random random)
+        private void mutateExponentialSigma(SolutionCandidate candidate, double sigma, System.Random random)
         {
-            parent.sigma_c = mutateParameter(parent.sigma_c, sigma, random);
-            parent.sigma_k = mutateParameter(parent.sigma_k, sigma, random);
-            parent.sigma_d = mutateParameter(parent.sigma_d, sigma, random);
+            candidate.sigma_c = mutateParameter(candidate.sigma_c, sigma, random);
+            candidate.sigma_k = mutateParameter(candidate.sigma_k, sigma, random);
+            candidate.sigma_d = mutateParameter(candidate.sigma_d, sigma, random);
 
         }
 
-        private void mutateReziprocSigma(SolutionCandidate parent, double sigma, System.Random random)
+        private void mutateReziprocSigma(SolutionCandidate candidate, double sigma, System.Random random)
         {
-            parent.sigma_a = mutateParameter(parent.sigma_a, sigma, random);
-            parent.sigma_b = mutateParameter(parent.sigma_b, sigma, random);
-            parent.sigma_k = mutateParameter(parent.sigma_k, sigma, random);
-            parent.sigma_plateau = mutateParameter(parent.sigma_plateau, sigma, random);
-            parent.sigma_percentage = mutateParameter(parent.sigma_percentage, sigma, random);
+            candidate.sigma_a = mutateParameter(candidate.sigma_a, sigma, random);
+            candidate.sigma_b = mutateParameter(candidate.sigma_b, sigma, random);
+            candidate.sigma_k = mutateParameter(candidate.sigma_k, sigma, random);
+            candidate.sigma_plateau = mutateParameter(candidate.sigma_plateau, sigma, random);
+            candidate.sigma_percentage = mutateParameter(candidate.sigma_percentage, sigma, random);
 
         }
 
@@ -208,8 +208,7 @@ namespace Analyzer.Sequence_Detail_Analyzer
             }
             else
             {
-                double temp = standardGaussianRandomNumber(random) * sigma;
-                return param * (1.0 + temp);
+                return param * (1.0 + standardGaussianRandomNumber(random) * sigma);
             }
         }
 
@@ -242,7 +241,7 @@ namespace Analyzer.Sequence_Detail_Analyzer
         }
 
 
-        private void generateParentGeneration(int mu, double sigma, System.Random seed, List<SolutionCandidate> parents, SolutionCandidate firstSolution)
+        private void generateParentGeneration(int mu, double sigma, System.Random random, List<SolutionCandidate> parents, SolutionCandidate firstSolution)
         {
 
             // Adds mu - 1 mutants, so together with the first guess the population holds exactly
@@ -250,7 +249,7 @@ namespace Analyzer.Sequence_Detail_Analyzer
             for (int matingPair = 0; matingPair < mu - 1; matingPair++)
             {//creating a new solution_candidate that is a mutant of an existing first_old 
                 //(first_old was given as the first solution candidate by default
-                SolutionCandidate newMutatedCandidate = mutateWithAdaption(firstSolution, sigma, seed);
+                SolutionCandidate newMutatedCandidate = mutateWithAdaption(firstSolution, sigma, random);
                 newMutatedCandidate.evaluate(points);
                 parents.Add(newMutatedCandidate);
             }
@@ -272,40 +271,40 @@ namespace Analyzer.Sequence_Detail_Analyzer
             //the current solution_candidate will be modified with:
             //parent.sigma_A variance via Gaussian distributed randomness
 
-            double rundQk = mutateParameter(parent.k, parent.sigma_k, random);
+            double mutatedK = mutateParameter(parent.k, parent.sigma_k, random);
 
             // Redraws until the value is non-negative; a parent value below zero can keep this
             // looping for a long time.
-            while (rundQk < 0)
+            while (mutatedK < 0)
             {
-                rundQk = mutateParameter(parent.k, parent.sigma_k, random);
+                mutatedK = mutateParameter(parent.k, parent.sigma_k, random);
             }
 
-            mutant.k = rundQk;
+            mutant.k = mutatedK;
 
-            double runda = mutateParameter(parent.a, parent.sigma_a, random);
+            double mutatedA = mutateParameter(parent.a, parent.sigma_a, random);
 
-            while (runda < 0)
+            while (mutatedA < 0)
             {
-                runda = mutateParameter(parent.a, parent.sigma_a, random);
+                mutatedA = mutateParameter(parent.a, parent.sigma_a, random);
             }
-            mutant.a = runda;
+            mutant.a = mutatedA;
 
-            double runD = mutateParameter(parent.d, parent.sigma_d, random);
+            double mutatedValue = mutateParameter(parent.d, parent.sigma_d, random);
 
-            while (runD < 0)
+            while (mutatedValue < 0)
             {
-                runD = mutateParameter(parent.d, parent.sigma_d, random);
+                mutatedValue = mutateParameter(parent.d, parent.sigma_d, random);
             }
-            mutant.d = runD;
-            // runD is reused here for b.
-            runD = mutateParameter(parent.b, parent.sigma_b, random);
+            mutant.d = mutatedValue;
+            // mutatedValue is reused here for b.
+            mutatedValue = mutateParameter(parent.b, parent.sigma_b, random);
 
-            while (runD < 0)
+            while (mutatedValue < 0)
             {
-                runD = mutateParameter(parent.b, parent.sigma_b, random);
+                mutatedValue = mutateParameter(parent.b, parent.sigma_b, random);
             }
-            mutant.b = runD;
+            mutant.b = mutatedValue;
             // plateau and percentage are not clamped and may turn negative.
             mutant.plateau = mutateParameter(parent.plateau, parent.sigma_plateau, random);
             mutant.percentage = mutateParameter(parent.percentage, parent.sigma_percentage, random);

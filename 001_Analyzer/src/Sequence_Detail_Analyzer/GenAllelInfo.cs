@@ -13,7 +13,7 @@ namespace Analyzer.Sequence_Detail_Analyzer
     public class GenAllelInfo
     {
         /*
-         * This class includes basic SequenceInformation processing methods to extract basic SequenceInformation
+         * This class includes basic data processing methods to extract basic data
          */
 
         public LoadIMGTFiles loader;
@@ -109,13 +109,12 @@ namespace Analyzer.Sequence_Detail_Analyzer
         /// </summary>
         public GenAllelInfo(MySequenceData sequenceInformation, string functionality, string gen, string combination, bool fragmented = true)
         {
-            CombinationInfo _tmp = new CombinationInfo();
-            _tmp = extractGeneCombinations(sequenceInformation, functionality, gen, combination, true);
-            _tmp = extractAllGeneCombinations(sequenceInformation, gen, combination, fragmented);
+            CombinationInfo combinations = extractGeneCombinations(sequenceInformation, functionality, gen, combination, true);
+            combinations = extractAllGeneCombinations(sequenceInformation, gen, combination, fragmented);
 
-            vdjCombinationInformation = _tmp.geneInformation;
-            identity = _tmp.identity;
-            totalNumberOfSequences = _tmp.totalNumberOfSequences;
+            vdjCombinationInformation = combinations.geneInformation;
+            identity = combinations.identity;
+            totalNumberOfSequences = combinations.totalNumberOfSequences;
 
         }
 
@@ -208,11 +207,10 @@ namespace Analyzer.Sequence_Detail_Analyzer
         /// <returns></returns>
         private List<List<string>> functionalityVDJCombinations(MySequence sequences, int j, string gen, string combinationSelection, bool fragmented)
         {
-            List<VDJUsage> returnArray = new List<VDJUsage>();
             List<List<string>> returnList = new List<List<string>>();
 
             // the columns within the IMGT file is not standardized. While human IGH .txt always contains the info
-            // in column 3, 9 and 13, the same cannot be taken for granted for TRB and other SequenceInformation.
+            // in column 3, 9 and 13, the same cannot be taken for granted for TRB and other data.
             // Thats why this steps is necessary.
             string vAlleles = "";
             string jAlleles = "";
@@ -232,9 +230,9 @@ namespace Analyzer.Sequence_Detail_Analyzer
                 dAlleles = sequences.data.ElementAt(j)[13];
             }
 
-            List<string> vAlllelVDJCombination = geneAllelParserCombination(vAlleles, gen);
-            List<string> jAlllelVDJCombination = geneAllelParserCombination(jAlleles, gen);
-            List<string> dAlllelVDJCombination = geneAllelParserCombination(dAlleles, gen);
+            List<string> vAllelVDJCombination = geneAllelParserCombination(vAlleles, gen);
+            List<string> jAllelVDJCombination = geneAllelParserCombination(jAlleles, gen);
+            List<string> dAllelVDJCombination = geneAllelParserCombination(dAlleles, gen);
 
             List<string> tmpList = new List<string>();
 
@@ -242,25 +240,25 @@ namespace Analyzer.Sequence_Detail_Analyzer
             // counted for the row.
             if (combinationSelection == "VJ") // if user wants to compare VJ, hence he sets the DropMenu to 'VJ', the corresponding list is combined
             {
-                tmpList = listCombiner(vAlllelVDJCombination, jAlllelVDJCombination);
+                tmpList = listCombiner(vAllelVDJCombination, jAllelVDJCombination);
             }
             else if (combinationSelection == "VD")// same for VD
             {
-                tmpList = listCombiner(vAlllelVDJCombination, dAlllelVDJCombination);
+                tmpList = listCombiner(vAllelVDJCombination, dAllelVDJCombination);
             }
             else if (combinationSelection == "JD")// and the JD combination
             {
-                tmpList = listCombiner(jAlllelVDJCombination, dAlllelVDJCombination);
+                tmpList = listCombiner(jAllelVDJCombination, dAllelVDJCombination);
             }
             else if (combinationSelection == "VDJ")// if the user wants to compare VDJ, this combination is tracked down
             {
                 // VDJ strings are ordered V, then D, then J, which differs from the column reading
                 // order of V, J, D.
-                foreach (string tmpV in vAlllelVDJCombination)
+                foreach (string tmpV in vAllelVDJCombination)
                 {
-                    foreach (string tmpD in dAlllelVDJCombination)
+                    foreach (string tmpD in dAllelVDJCombination)
                     {
-                        foreach (string tmpJ in jAlllelVDJCombination)
+                        foreach (string tmpJ in jAllelVDJCombination)
                         {
                             if (!(tmpList.Contains(tmpV + " " + tmpD + " " + tmpJ)))
                             {
@@ -290,7 +288,7 @@ namespace Analyzer.Sequence_Detail_Analyzer
             List<VDJUsage> returnArray = new List<VDJUsage>();
 
             // the columns within the IMGT file is not standardized. While human IGH .txt always contains the info
-            // in column 3, 9 and 13, the same cannot be taken for granted for TRB and other SequenceInformation.
+            // in column 3, 9 and 13, the same cannot be taken for granted for TRB and other data.
             // Thats why this steps is necessary.
             string vAlleles = "";
             string jAlleles = "";

@@ -76,21 +76,21 @@ namespace Analyzer.Sequence_Detail_Analyzer
         }
 
         /// <summary>
-        /// The extracted data is only held in locals and is not stored in this object. With
+        /// The extracted data is not stored in this object. With
         /// sequenceFile set, files needs at least two entries; otherwise at least three, since
         /// index 2 is read.
         /// </summary>
         public SequenceAnalyzer(string filename, List<string> files, bool sequenceFile = false)
         {
             LoadIMGTFiles loader = new LoadIMGTFiles(filename, sequenceFile);
-            MySequenceData summaryInformation = loader.extractSummaryFile(files[0]);
+            loader.extractSummaryFile(files[0]);
             if (sequenceFile)
             {
-                MySequenceData gappedInformation = loader.extractSummaryFile(files[1]);
+                loader.extractSummaryFile(files[1]);
             }
             else
             {
-                MySequenceData ungappedInformation = loader.extractSummaryFile(files[2]);
+                loader.extractSummaryFile(files[2]);
             }
         }
 
@@ -391,13 +391,10 @@ namespace Analyzer.Sequence_Detail_Analyzer
             // fill it with the actual value, and calculate relative percentages
             for (int i = 0; i < geneInformation.Count; i++)
             {
-                string gene = geneInformation.ElementAt(i).Key + "\t" + geneInformation.ElementAt(i).Value + "\t" + Math.Round(((geneInformation.ElementAt(i).Value) / Convert.ToDouble(totalGene) * 100), 2);
-                tempList.Add(gene);
+                tempList.Add(geneInformation.ElementAt(i).Key + "\t" + geneInformation.ElementAt(i).Value + "\t" + Math.Round(((geneInformation.ElementAt(i).Value) / Convert.ToDouble(totalGene) * 100), 2));
             }
 
-            genListType = tempList;
-
-            return genListType;
+            return tempList;
         }
 
 
@@ -745,9 +742,6 @@ namespace Analyzer.Sequence_Detail_Analyzer
         public List<Dictionary<string, CloneList>> filterClonesPerFunctionalityAllSeq(MySequenceData sequenceInformation, string functionality, string functionalityComment)
         {
             List<Dictionary<string, CloneList>> retList = new List<Dictionary<string, CloneList>>();
-            // The counter goes up for every matching row, including rows with an empty key, but it
-            // is never returned.
-            int counterProducts = 0;
 
             for (int i = 0; i < sequenceInformation.summaryData.Count; i++)
             {
@@ -755,55 +749,53 @@ namespace Analyzer.Sequence_Detail_Analyzer
 
                 for (int j = 1; j < sequenceInformation.summaryData.ElementAt(i).data.Count; j++)
                 {
-                    MySequence booger = sequenceInformation.summaryData.ElementAt(i);
+                    MySequence sequence = sequenceInformation.summaryData.ElementAt(i);
                     // Long rows are keyed by column 28, the same column
                     // extractFunctionalitySummary reads as the sequence; rows of 5 to 10 cells use
                     // column 8.
-                    if (booger.data.ElementAt(j).Length > 10)
+                    if (sequence.data.ElementAt(j).Length > 10)
                     {
 
-                        if (booger.data.ElementAt(j)[2] == functionality || booger.data.ElementAt(j)[2] == functionalityComment)
+                        if (sequence.data.ElementAt(j)[2] == functionality || sequence.data.ElementAt(j)[2] == functionalityComment)
                         {
                             // Empty keys never create an entry; a repeat key only extends an
                             // existing entry, so a row is never counted twice.
-                            if (!(cloneDictionary.ContainsKey(booger.data.ElementAt(j)[28])))
+                            if (!(cloneDictionary.ContainsKey(sequence.data.ElementAt(j)[28])))
                             {
-                                if (booger.data.ElementAt(j)[28] != "")
+                                if (sequence.data.ElementAt(j)[28] != "")
                                 {
                                     List<int> numbers = new List<int>();
-                                    numbers.Add(Convert.ToInt32(booger.data.ElementAt(j)[0]));
-                                    cloneDictionary.Add(booger.data.ElementAt(j)[28], new CloneList(1, numbers));
+                                    numbers.Add(Convert.ToInt32(sequence.data.ElementAt(j)[0]));
+                                    cloneDictionary.Add(sequence.data.ElementAt(j)[28], new CloneList(1, numbers));
                                     
                                 }
                             }
                             else
                             {
-                                cloneDictionary[booger.data.ElementAt(j)[28]].cloneCounter += 1;
-                                cloneDictionary[booger.data.ElementAt(j)[28]].seqIdentifierClones.Add(Convert.ToInt32(booger.data.ElementAt(j)[0]));
+                                cloneDictionary[sequence.data.ElementAt(j)[28]].cloneCounter += 1;
+                                cloneDictionary[sequence.data.ElementAt(j)[28]].seqIdentifierClones.Add(Convert.ToInt32(sequence.data.ElementAt(j)[0]));
                             }
-                            counterProducts++;
                         }
                     }
-                    else if (booger.data.ElementAt(j).Length > 4 && booger.data.ElementAt(j).Length < 11)
+                    else if (sequence.data.ElementAt(j).Length > 4 && sequence.data.ElementAt(j).Length < 11)
                     {
 
-                        if (booger.data.ElementAt(j)[2] == functionality || booger.data.ElementAt(j)[2] == functionalityComment)
+                        if (sequence.data.ElementAt(j)[2] == functionality || sequence.data.ElementAt(j)[2] == functionalityComment)
                         {
-                            if (!cloneDictionary.ContainsKey(booger.data.ElementAt(j)[8]))
+                            if (!cloneDictionary.ContainsKey(sequence.data.ElementAt(j)[8]))
                             {
-                                if (booger.data.ElementAt(j)[8] != "")
+                                if (sequence.data.ElementAt(j)[8] != "")
                                 {
                                     List<int> numbers = new List<int>();
-                                    numbers.Add(Convert.ToInt32(booger.data.ElementAt(j)[0]));
-                                    cloneDictionary.Add(booger.data.ElementAt(j)[8], new CloneList(1, numbers));
+                                    numbers.Add(Convert.ToInt32(sequence.data.ElementAt(j)[0]));
+                                    cloneDictionary.Add(sequence.data.ElementAt(j)[8], new CloneList(1, numbers));
                                 }
                             }
                             else
                             {
-                                cloneDictionary[booger.data.ElementAt(j)[8]].cloneCounter += 1;
-                                cloneDictionary[booger.data.ElementAt(j)[8]].seqIdentifierClones.Add(Convert.ToInt32(booger.data.ElementAt(j)[0]));
+                                cloneDictionary[sequence.data.ElementAt(j)[8]].cloneCounter += 1;
+                                cloneDictionary[sequence.data.ElementAt(j)[8]].seqIdentifierClones.Add(Convert.ToInt32(sequence.data.ElementAt(j)[0]));
                             }
-                            counterProducts++;
                         }
                     }
                 }
@@ -820,8 +812,6 @@ namespace Analyzer.Sequence_Detail_Analyzer
         public List<Dictionary<string, CloneList>> filterClonesPerFunctionality(MySequenceData sequenceInformation, string functionality, string functionalityComment)
         {
             List<Dictionary<string, CloneList>> retList = new List<Dictionary<string, CloneList>>();
-            // Incremented per matching row but never returned or stored.
-            int counterProducts = 0;
 
             for (int i = 0; i < sequenceInformation.summaryData.Count; i++)
             {
@@ -829,51 +819,49 @@ namespace Analyzer.Sequence_Detail_Analyzer
 
                 for (int j = 1; j < sequenceInformation.summaryData.ElementAt(i).data.Count; j++)
                 {
-                    MySequence booger = sequenceInformation.summaryData.ElementAt(i);
+                    MySequence sequence = sequenceInformation.summaryData.ElementAt(i);
                     // Long rows are keyed by column 14 (the CDR3 column in getCDRType); rows of 5
                     // to 10 cells use column 4, the short-row CDR3 column.
-                    if (booger.data.ElementAt(j).Length > 10)
+                    if (sequence.data.ElementAt(j).Length > 10)
                     {
 
-                        if (booger.data.ElementAt(j)[2] == functionality || booger.data.ElementAt(j)[2] == functionalityComment)
+                        if (sequence.data.ElementAt(j)[2] == functionality || sequence.data.ElementAt(j)[2] == functionalityComment)
                         {
-                            if (!(cloneDictionary.ContainsKey(booger.data.ElementAt(j)[14])))
+                            if (!(cloneDictionary.ContainsKey(sequence.data.ElementAt(j)[14])))
                             {
-                                if (booger.data.ElementAt(j)[14] != "")
+                                if (sequence.data.ElementAt(j)[14] != "")
                                 {
                                     List<int> numbers = new List<int>();
-                                    numbers.Add(Convert.ToInt32(booger.data.ElementAt(j)[0]));
-                                    cloneDictionary.Add(booger.data.ElementAt(j)[14], new CloneList(1, numbers));
+                                    numbers.Add(Convert.ToInt32(sequence.data.ElementAt(j)[0]));
+                                    cloneDictionary.Add(sequence.data.ElementAt(j)[14], new CloneList(1, numbers));
                                 }
                             }
                             else
                             {
-                                cloneDictionary[booger.data.ElementAt(j)[14]].cloneCounter += 1;
-                                cloneDictionary[booger.data.ElementAt(j)[14]].seqIdentifierClones.Add(Convert.ToInt32(booger.data.ElementAt(j)[0]));
+                                cloneDictionary[sequence.data.ElementAt(j)[14]].cloneCounter += 1;
+                                cloneDictionary[sequence.data.ElementAt(j)[14]].seqIdentifierClones.Add(Convert.ToInt32(sequence.data.ElementAt(j)[0]));
                             }
-                            counterProducts++;
                         }
                     }
-                    else if (booger.data.ElementAt(j).Length < 19 && booger.data.ElementAt(j).Length > 4)
+                    else if (sequence.data.ElementAt(j).Length < 19 && sequence.data.ElementAt(j).Length > 4)
                     {
 
-                        if (booger.data.ElementAt(j)[2] == functionality || booger.data.ElementAt(j)[2] == functionalityComment)
+                        if (sequence.data.ElementAt(j)[2] == functionality || sequence.data.ElementAt(j)[2] == functionalityComment)
                         {
-                            if (!cloneDictionary.ContainsKey(booger.data.ElementAt(j)[4]))
+                            if (!cloneDictionary.ContainsKey(sequence.data.ElementAt(j)[4]))
                             {
-                                if (booger.data.ElementAt(j)[4] != "")
+                                if (sequence.data.ElementAt(j)[4] != "")
                                 {
                                     List<int> numbers = new List<int>();
-                                    numbers.Add(Convert.ToInt32(booger.data.ElementAt(j)[0]));
-                                    cloneDictionary.Add(booger.data.ElementAt(j)[4], new CloneList(1, numbers));
+                                    numbers.Add(Convert.ToInt32(sequence.data.ElementAt(j)[0]));
+                                    cloneDictionary.Add(sequence.data.ElementAt(j)[4], new CloneList(1, numbers));
                                 }
                             }
                             else
                             {
-                                cloneDictionary[booger.data.ElementAt(j)[4]].cloneCounter += 1;
-                                cloneDictionary[booger.data.ElementAt(j)[4]].seqIdentifierClones.Add(Convert.ToInt32(booger.data.ElementAt(j)[0]));
+                                cloneDictionary[sequence.data.ElementAt(j)[4]].cloneCounter += 1;
+                                cloneDictionary[sequence.data.ElementAt(j)[4]].seqIdentifierClones.Add(Convert.ToInt32(sequence.data.ElementAt(j)[0]));
                             }
-                            counterProducts++;
                         }
                     }
                 }
@@ -1137,20 +1125,20 @@ namespace Analyzer.Sequence_Detail_Analyzer
 
         }
 
-        public List<Dictionary<string, CloneList>> extractFunctionalitySequences(MySequenceData gappedInformation, string type, string functionality, string functionalityComment)
+        public List<Dictionary<string, CloneList>> extractFunctionalitySequences(MySequenceData aminoAcidInformation, string type, string functionality, string functionalityComment)
         {
             // An unrecognised type leaves both indexes at 0, so clones would be keyed by the
             // identifier column.
             int[] cdrGene = this.getCDRType(type);
             List<Dictionary<string, CloneList>> retList = new List<Dictionary<string, CloneList>>();
 
-                for (int j = 0; j < gappedInformation.summaryData.Count; j++)
+                for (int j = 0; j < aminoAcidInformation.summaryData.Count; j++)
                 {
                     Dictionary<string, CloneList> cloneDictionary = new Dictionary<string, CloneList>();
 
-                    for (int k = 1; k < gappedInformation.summaryData.ElementAt(j).data.Count; k++)
+                    for (int k = 1; k < aminoAcidInformation.summaryData.ElementAt(j).data.Count; k++)
                     {
-                        MySequence tmpData = gappedInformation.summaryData.ElementAt(j);
+                        MySequence tmpData = aminoAcidInformation.summaryData.ElementAt(j);
 
                         // Rows longer than 14 cells use the long-row CDR column and rows of 5 to
                         // 13 cells use the short-row column; a row of exactly 14 cells matches
@@ -1219,19 +1207,19 @@ namespace Analyzer.Sequence_Detail_Analyzer
             return retList;
         }
 
-        public List<Dictionary<string, CloneList>> extractAllCDRSequences(MySequenceData gappedInformation, string type)
+        public List<Dictionary<string, CloneList>> extractAllCDRSequences(MySequenceData aminoAcidInformation, string type)
         {
             int[] cdrGene = this.getCDRType(type);
             List<Dictionary<string, CloneList>> retList = new List<Dictionary<string, CloneList>>();
 
            
-                for (int j = 0; j < gappedInformation.summaryData.Count; j++)
+                for (int j = 0; j < aminoAcidInformation.summaryData.Count; j++)
                 {
                     Dictionary<string, CloneList> cloneDictionary = new Dictionary<string, CloneList>();
 
-                    for (int k = 1; k < gappedInformation.summaryData.ElementAt(j).data.Count; k++)
+                    for (int k = 1; k < aminoAcidInformation.summaryData.ElementAt(j).data.Count; k++)
                     {
-                        MySequence tmpData = gappedInformation.summaryData.ElementAt(j);
+                        MySequence tmpData = aminoAcidInformation.summaryData.ElementAt(j);
                         // Same split as the functionality variant: more than 14 cells takes the
                         // long column, 5 to 13 cells the short column, and exactly 14 cells is
                         // ignored.
@@ -1344,28 +1332,28 @@ namespace Analyzer.Sequence_Detail_Analyzer
         /// Prints calculated clone sequences with count and percentual information
         /// </summary>
         /// <param name="cloneLists"></param>
-        /// <param name="filename1"></param>
-        /// <param name="filename2"></param>
+        /// <param name="cdrFileName"></param>
+        /// <param name="basicsFileName"></param>
         /// <param name="totalNumberSeqs"></param>
         /// <param name="basics"></param>
-        public void printCloneLists(List<Dictionary<string, CloneList>> cloneLists, string filename1, string filename2, int totalNumberSeqs, SequenceFunctionality basics)
+        public void printCloneLists(List<Dictionary<string, CloneList>> cloneLists, string cdrFileName, string basicsFileName, int totalNumberSeqs, SequenceFunctionality basics)
         {
             Utilities util = new Utilities();
             util.parseOutputPath();
-            String path = this.loader.patientID.Split('.')[0].ToString();
+            String path = this.loader.patientID.Split('.')[0];
             string subDir = System.IO.Path.Combine(util.path + @"\results\", path);
             if (!Directory.Exists(subDir))
             {
                 System.IO.Directory.CreateDirectory(subDir);
             }
-            string fileName1 = util.path + @"\results\" + path + @"\" + filename1 + ".csv";
-            string fileName2 = util.path + @"\results\" + path + @"\" + filename2 + ".csv"; 
+            string cdrFilePath = util.path + @"\results\" + path + @"\" + cdrFileName + ".csv";
+            string basicsFilePath = util.path + @"\results\" + path + @"\" + basicsFileName + ".csv"; 
             
             if (this.basicFile)
             {
                 // The writer overwrites any earlier file of the same name; it is closed only on
                 // the normal path, so an exception while writing leaves it open.
-                StreamWriter basicsWrite = new StreamWriter(fileName2);
+                StreamWriter basicsWrite = new StreamWriter(basicsFilePath);
                 
                 basicsWrite.WriteLine("Number of clonotypes: " + cloneLists.ElementAt(0).Count.ToString());
                 basicsWrite.WriteLine("Total number of clones: "+ totalNumberSeqs.ToString());
@@ -1393,7 +1381,7 @@ namespace Analyzer.Sequence_Detail_Analyzer
                 basicsWrite.Close();
             }
             if (this.cdr) {
-                StreamWriter cdrWrite = new StreamWriter(fileName1);
+                StreamWriter cdrWrite = new StreamWriter(cdrFilePath);
                 
                 // The file is semicolon-separated; a key containing ';' would add a column.
                 cdrWrite.WriteLine("Sequence;Count;Percentage(#ofClones/totalNumberOfClones*100)");

@@ -297,10 +297,10 @@ namespace Analyzer.Sequence_Detail_Analyzer
             // Splits the rise from y0 to plateau between two exponentials by percentage. Example:
             // y0=0, plateau=100, percentage 0.7 gives 70 fast and 30 slow; at time 0 the value is
             // y0, and for large times it tends to plateau.
-            double fastTime = (plateau - y0) * percentage;            //weight between the dominant fast depletion part and the slower one
-            double slowTime = (plateau - y0) * (1 - percentage);
+            double fastPart = (plateau - y0) * percentage;            //weight between the dominant fast depletion part and the slower one
+            double slowPart = (plateau - y0) * (1 - percentage);
 
-            return (y0 + (fastTime) * (1 - Math.Exp(-kFast * time)) + (slowTime) * (1 - Math.Exp(-kSlow * time)));
+            return (y0 + (fastPart) * (1 - Math.Exp(-kFast * time)) + (slowPart) * (1 - Math.Exp(-kSlow * time)));
         }
     }
 }
