@@ -279,7 +279,7 @@ namespace Tests
             using (var chart = new Chart { Size = new Size(400, 300) })
             {
                 for (int i = 0; i < 2; i++)
-                    views.heapMap(new List<System.Windows.Media.Media3D.Point3D> { new System.Windows.Media.Media3D.Point3D(1, 1, 2) }, chart, new Dictionary<string, int> { { "V1 J1", 2 } });
+                    views.heatMap(new List<System.Windows.Media.Media3D.Point3D> { new System.Windows.Media.Media3D.Point3D(1, 1, 2) }, chart, new Dictionary<string, int> { { "V1 J1", 2 } });
                 Assert.Equal("Area", chart.ChartAreas.Single().Name);
                 Assert.Single(chart.Series.Single().Points);
                 for (int i = 0; i < 2; i++)

@@ -23,7 +23,7 @@ namespace Analyzer
 
         /// <summary>
         /// Each entry of urlList is appended as the group query value. The environment variable
-        /// IMGT_GENE_TABLE_URL, read once, replaces this address (e.g. by a local stand-in).
+        /// IMGT_GENE_TABLE_URL, read once, replaces this address.
         /// </summary>
         private static readonly string uri = Environment.GetEnvironmentVariable("IMGT_GENE_TABLE_URL") ?? "http://www.imgt.org/IMGTrepertoire/index.php?section=LocusGenes&repertoire=genetable&species=human&group=";
 
@@ -71,11 +71,11 @@ namespace Analyzer
         //iterates over all urls, filters the respective fields via regEx
         public void filterIMGT()
         {
-            foreach (string imgtVar in urlList)
+            foreach (string group in urlList)
             {
                 //iterate through urllist and get for the respective name the IMGT url
 
-                HttpWebRequest request = (HttpWebRequest)WebRequest.Create(uri + imgtVar);
+                HttpWebRequest request = (HttpWebRequest)WebRequest.Create(uri + group);
                 // KeepAlive off and HTTP/1.0: each request uses its own connection.
                 request.KeepAlive = false;
                 request.ProtocolVersion = HttpVersion.Version10;
@@ -89,8 +89,8 @@ namespace Analyzer
 
                 //for gene and allel
                 //reg-expressions setup
-                Regex IGHV = new Regex(regGeneLevel, RegexOptions.IgnoreCase);
-                Regex IGHVAllel = new Regex(regAllelLevel, RegexOptions.IgnoreCase);
+                Regex geneRegex = new Regex(regGeneLevel, RegexOptions.IgnoreCase);
+                Regex allelRegex = new Regex(regAllelLevel, RegexOptions.IgnoreCase);
 
                 //variable fillers
                 List<string> genesOutput = new List<string>();
@@ -108,10 +108,10 @@ namespace Analyzer
                         //<span class="allele_note">Deleted sequence</span>
                         if (line.Contains("gene_note"))
                         {//filters out the gene level
-                            MatchCollection match_IGHV = IGHV.Matches(line);
-                            if (match_IGHV.Count > 0)
+                            MatchCollection matches = geneRegex.Matches(line);
+                            if (matches.Count > 0)
                             {
-                                foreach (Match mat in match_IGHV)
+                                foreach (Match mat in matches)
                                 {
                                     genesOutput.Add(mat.Groups[1].Value);
                                 }
@@ -119,20 +119,20 @@ namespace Analyzer
                             // Rewrites the whole file each time a gene line is found, so the file
                             // ends up with the full list once the page is read. A group with no
                             // matches gets no file.
-                            writeTextFiles(genesOutput, imgtVar);
+                            writeTextFiles(genesOutput, group);
                         }
                         else if (line.Contains("allele_note"))
                         {// filters out the alle level
 
-                            MatchCollection match_IGHV = IGHVAllel.Matches(line);
-                            if (match_IGHV.Count > 0)
+                            MatchCollection matches = allelRegex.Matches(line);
+                            if (matches.Count > 0)
                             {
-                                foreach (Match mat in match_IGHV)
+                                foreach (Match mat in matches)
                                 {
                                     allelsOutput.Add(mat.Groups[1].Value);
                                 }
                             }
-                            writeTextFiles(allelsOutput, imgtVar + "Allele");
+                            writeTextFiles(allelsOutput, group + "Allele");
                         }
                     }
 

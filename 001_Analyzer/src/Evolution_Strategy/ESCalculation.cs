@@ -102,13 +102,8 @@ namespace Analyzer.Evolution_Strategy {
 
             solutions.Sort();
             
-            DateTime dateNow = DateTime.Now;
-
-            // Fourteen digits: year, then two-digit month, day, hour, minute and second.
-            string date = dateNow.Year.ToString() + dateNow.Month.ToString("00") + dateNow.Day.ToString("00") + dateNow.Hour.ToString("00") + dateNow.Minute.ToString("00") + dateNow.Second.ToString("00");
-
             // Keeps the text before the first dot, e.g. "sample.v1.txt" gives "sample".
-            string cleanFileNameForFolder = filename.Split('.')[0].ToString();
+            string cleanFileNameForFolder = filename.Split('.')[0];
 
             string newFolderName = System.IO.Path.Combine(new Utilities().path, "diversity", cleanFileNameForFolder);
             if (!System.IO.Directory.Exists(newFolderName))

@@ -85,9 +85,9 @@ namespace Analyzer.Evolution_Strategy
                 // 525.8.
                 var y_ = a * (1 - Math.Exp(-b * x)) + k * x;
 
-                var tmp = y - y_;
+                var residual = y - y_;
 
-                sum += tmp * tmp;
+                sum += residual * residual;
 
                 xList.Add(x);
                 yList.Add(y);

@@ -53,7 +53,7 @@ namespace Analyzer.Graphical_Analyzer{
             iColCount = table1.Columns.Count;
             // Write the headers.
             for (int i = 0; i < iColCount; i++){
-                outsw.Write(table1.Columns[i].Name.ToString().ToUpper() + ";");
+                outsw.Write(table1.Columns[i].Name.ToUpper() + ";");
             }
             outsw.WriteLine();
             // Now write all the rows.

@@ -41,8 +41,9 @@ namespace Analyzer.Graphical_Analyzer
             stepWidth = 0;
             stepHeigth = 0;
             util = new Utilities();
-            // Sets util.path, which every SaveImage call joins with "\\results\\". That folder is
-            // not created here, so it must already exist before a chart is saved.
+            // util.path, set by the Utilities constructor, is joined with "\\results\\" by every
+            // SaveImage call. That folder is not created here, so it must already exist before a
+            // chart is saved.
             util.parseOutputPath();
         }
         #endregion
@@ -96,7 +97,7 @@ namespace Analyzer.Graphical_Analyzer
                     yPos = (int)(x*stepHeigth +yOffset);
                     
                     // draw data
-                    var drawColor = GetDataPointColor(data[y,x], (double)min, (double)max, grayscale);
+                    var drawColor = GetDataPointColor(data[y,x], min, max, grayscale);
                     SolidBrush rectBrush = new SolidBrush(drawColor);
                     Rectangle rect = new Rectangle(xPos, yPos, (int)stepWidth, (int)stepHeigth);
                     drawHereGraphic.FillRectangle(rectBrush, rect);
@@ -169,7 +170,7 @@ namespace Analyzer.Graphical_Analyzer
         /// tagged with the i-th entry of geneLabels, so both collections must hold the same count
         /// in the same order. The Dictionary enumeration order supplies that order.
         /// </summary>
-        public void heapMap(List<System.Windows.Media.Media3D.Point3D> points, Chart sequenceChart, Dictionary<string, int> geneLabels)
+        public void heatMap(List<System.Windows.Media.Media3D.Point3D> points, Chart sequenceChart, Dictionary<string, int> geneLabels)
         {
             // Titles, areas and series of an earlier call are cleared, so the area name "Area"
             // stays unique.
@@ -217,8 +218,7 @@ namespace Analyzer.Graphical_Analyzer
                 point.MarkerSize = 10;
 
                 // add the gene + allel in tags
-                string lable = geneLabels.Keys.ElementAt(i);
-                point.Tag = "Gene Combination: " + lable + "\n" + "Count: " + geneLabels.Values.ElementAt(i);
+                point.Tag = "Gene Combination: " + geneLabels.Keys.ElementAt(i) + "\n" + "Count: " + geneLabels.Values.ElementAt(i);
                 series1.Points.Add(point);
             }
 
@@ -519,9 +519,9 @@ namespace Analyzer.Graphical_Analyzer
                 }
 
 
-                Legend legendName = new Legend(filenames.ElementAt(i));
-                legendName.Docking = Docking.Bottom;
-                chart.Legends.Add(legendName);
+                Legend legend = new Legend(filenames.ElementAt(i));
+                legend.Docking = Docking.Bottom;
+                chart.Legends.Add(legend);
 
                 chart.Legends[filenames.ElementAt(i)].Docking = Docking.Bottom;
                 chart.Legends[filenames.ElementAt(i)].Font = new System.Drawing.Font("Verdana", 11);
@@ -614,7 +614,7 @@ namespace Analyzer.Graphical_Analyzer
             chartES.ChartAreas["Area"].AxisX.Minimum = 0;
             // Last() on an empty list throws, so there must be at least one data point. The axis
             // ends at the X of the last point, so points are expected in ascending X order.
-            chartES.ChartAreas["Area"].AxisX.Maximum = (double)dataPoints.Last().XValue;
+            chartES.ChartAreas["Area"].AxisX.Maximum = dataPoints.Last().XValue;
             chartES.ChartAreas["Area"].AxisY.Minimum = 0;
             // The y axis is capped at the last fitted value rounded to 2 places. Measured points
             // above that value fall outside the plot.
@@ -823,7 +823,7 @@ namespace Analyzer.Graphical_Analyzer
             // The tooltip of point i is the key of entry i, which relies on DataBindXY adding the
             // points in dictionary order.
             for (int i = 0; i < chart.Series["CDR"].Points.Count; i++)
-                    chart.Series["CDR"].Points[i].ToolTip = exactMatchSequences.ElementAt(i).Key.ToString();
+                    chart.Series["CDR"].Points[i].ToolTip = exactMatchSequences.ElementAt(i).Key;
 
         }
         /// <summary>
@@ -1159,14 +1159,13 @@ namespace Analyzer.Graphical_Analyzer
             int k;
             foreach (var series_ in chart.Series)
             {
-                var tmp = series_;
-                series_name = tmp.Name;
+                series_name = series_.Name;
                 k = 0;
-                foreach (var dataPoint in tmp.Points)
+                foreach (var dataPoint in series_.Points)
                 {
                     // Point k of every series belongs to the k-th key, because all series were
                     // filled in the same dictionary order.
-                    dataPoint.ToolTip = series_name + ":" + combinedResults.ElementAt(k).Key.ToString();
+                    dataPoint.ToolTip = series_name + ":" + combinedResults.ElementAt(k).Key;
                     k++;
                 }
             }
@@ -1388,13 +1387,11 @@ namespace Analyzer.Graphical_Analyzer
             sequenceChart.Series[seriesname].Points.DataBindXY(types, values);
             sequenceChart.Series[seriesname].SmartLabelStyle.Enabled = true;
 
-            string titleSeries = seriesname;
             int i;
             foreach (var series_ in sequenceChart.Series)
             {
-                var tmp = series_;
                 i = 0;
-                foreach (var dataPoint in tmp.Points)
+                foreach (var dataPoint in series_.Points)
                 {
                     // Values below 0.015 get a tooltip but no visible label.
                     if((double)dataPoint.YValues.GetValue(0) >= 0.015)
@@ -1406,7 +1403,7 @@ namespace Analyzer.Graphical_Analyzer
                 }
             }
             // Fills gaps at step 1 in the series named seriesname.
-            sequenceChart.DataManipulator.InsertEmptyPoints(1, IntervalType.Number, titleSeries);
+            sequenceChart.DataManipulator.InsertEmptyPoints(1, IntervalType.Number, seriesname);
         }
 
         /// <summary>
@@ -1487,13 +1484,11 @@ namespace Analyzer.Graphical_Analyzer
                     sequenceChart.Series[mergedata[i]].SmartLabelStyle.Enabled = true;
                 }
             }
-            string names = mergedata[0];
             int j;
             foreach (var series_ in sequenceChart.Series)
             {
-                var tmp = series_;
                 j = 0;
-                foreach (var dataPoint in tmp.Points)
+                foreach (var dataPoint in series_.Points)
                 {
                     // The threshold is tested on the normalised value. 0.015 therefore means 1.5 %
                     // of totalSequences.
@@ -1508,7 +1503,7 @@ namespace Analyzer.Graphical_Analyzer
             }
             // The target is the series named mergedata[0]. It matches the created series only when
             // the first entry is the non-empty one.
-            sequenceChart.DataManipulator.InsertEmptyPoints(1, IntervalType.Number, names);
+            sequenceChart.DataManipulator.InsertEmptyPoints(1, IntervalType.Number, mergedata[0]);
             sequenceChart.Update();
         }
 
