@@ -52,8 +52,7 @@ namespace Chart3DControlTest.Utility
                 {
                     box.TriangleIndices.Add(corner);
                 }
-                DiffuseMaterial material = new DiffuseMaterial(Brushes.SteelBlue);
-                scene.Children.Add(new GeometryModel3D(box, material));
+                scene.Children.Add(new GeometryModel3D(box, new DiffuseMaterial(Brushes.SteelBlue)));
             }
 
             Point3D centre = new Point3D(maxX / 2, maxY / 2, 0);
