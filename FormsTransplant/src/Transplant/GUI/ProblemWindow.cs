@@ -465,9 +465,6 @@ namespace Transplant.GUI
             DiversityReducedDisplay view = new DiversityReducedDisplay(details, this);
             view.Dock = DockStyle.Fill;
 
-            TabControl tabcontrol = new TabControl();
-            tabcontrol.Dock = DockStyle.Fill;
-
             TabPage tab = new TabPage();
             tab.Text = e.Node.Text;
             tab.Controls.Add(view);
@@ -510,11 +507,6 @@ namespace Transplant.GUI
             view.sortButton.Visible = false;
             view.Dock = DockStyle.Fill;
 
-            // This TabControl is never added to anything. Only the TabPage goes into the shared
-            // results window.
-            TabControl tabcontrol = new TabControl();
-            tabcontrol.Dock = DockStyle.Fill;
-
             TabPage tab = new TabPage();
             tab.Text = e.Node.Text;
             tab.Controls.Add(view);
@@ -550,9 +542,6 @@ namespace Transplant.GUI
             view.pinButton.Enabled = false;
             view.updateButton.Enabled = false;
 
-            TabControl tabcontrol = new TabControl();
-            tabcontrol.Dock = DockStyle.Fill;
-            
             TabPage tab = new TabPage();
             tab.Text = e.Node.Text;
             tab.Controls.Add(view);
@@ -592,9 +581,6 @@ namespace Transplant.GUI
             view.loadButton.Enabled = false;
             view.Dock = DockStyle.Fill;
             
-            TabControl tabcontrol = new TabControl();
-            tabcontrol.Dock = DockStyle.Fill;
-           
             TabPage tab = new TabPage();
             tab.Text = e.Node.Text;
             tab.Controls.Add(view);
@@ -624,9 +610,6 @@ namespace Transplant.GUI
             view.pinAnalysisButton.Enabled = false;
             view.startPrimerAnalysis.Enabled = false;
             view.loadPrimerFileButton.Enabled = false;
-            TabControl tabcontrol = new TabControl();
-            tabcontrol.Dock = DockStyle.Fill;
-            
             TabPage tab = new TabPage();
             tab.Text = e.Node.Text;
             tab.Controls.Add(view);
