@@ -673,7 +673,7 @@ namespace Forms_Transplant.GUI_Forms
         /// dictionaries, and then adds a chart tab (and an optional table tab) and the
         /// shared-element statistics. Each run adds new tabs without removing earlier ones.
         /// </summary>
-        private void importProcess(string[] fileNames)
+        private void importProcess(string[] selectedFiles)
         {
             this.Cursor = Cursors.WaitCursor;
             // Called on the UI thread, not from DoWork. BackgroundWorker.ReportProgress throws
